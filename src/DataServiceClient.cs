@@ -3,6 +3,7 @@ using System.Xml.Serialization;
 using System;
 using System.Web.Services.Protocols;
 using System.Web.Services;
+using FahrpruefungVerwaltung;
 
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
