@@ -134,7 +134,7 @@ namespace FahrpruefungVerwaltung
             // created, so every field comes back empty; otherwise the card id, reader name and
             // last error are still read from the failed card.
             if (card == null)
-                return new CandidateRecord(false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty);
+                return new CandidateRecord(false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 0);
             return new CandidateRecord(false, card.CardId, string.Empty, string.Empty, string.Empty, card.NameOfCardReader, card.LastError);
         }
 
