@@ -366,7 +366,7 @@ public sealed class AppointmentListForm : Form
                 strTitle += " Theroca";
             }
 
-            if (TableLocking.isDataRowLocked(StringLookup.gr(-613152747), StringLookup.gr(-613142403), pt.PT_ID, out this.orLockResult))
+            if (TableLocking.isDataRowLocked(StringLookup.gr(-613152747), StringLookup.gr(-613142403), pt.PT_ID, ref this.orLockResult))
             {
                 foreach (Form f in Application.OpenForms)
                 {
@@ -487,7 +487,7 @@ public sealed class AppointmentListForm : Form
         foreach (Pruefungstermin orPT in ptl)
         {
             if (TableLocking.isDataRowLocked(StringLookup.gr(-613152747), StringLookup.gr(-613142403),
-                                                 orPT.PT_ID, out this.orLockResult))
+                                                 orPT.PT_ID, ref this.orLockResult))
             {
                 string typ = (orPT.Typ == 'T') ? StringLookup.gr(-613152489) :
                               StringLookup.gr(-613152414);

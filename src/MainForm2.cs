@@ -4,12 +4,13 @@ using System.Windows.Forms;
 /// <summary>
 /// Main window of the program: MDI container whose menu opens the top-level screens.
 /// </summary>
-public sealed class MainForm2 : Form
+public sealed partial class MainForm2 : Form
 {
     public Timer RefreshTimer;
     private MenuStrip menuStrip;
     private ToolStripMenuItem programmMenu;
     private ToolStripMenuItem beendenMenuItem;
+    private ToolStripMenuItem serviceMenu;
 
     public MainForm2()
     {
@@ -17,6 +18,12 @@ public sealed class MainForm2 : Form
         menuStrip = new MenuStrip();
         programmMenu = new ToolStripMenuItem("Programm");
         beendenMenuItem = new ToolStripMenuItem("Beenden", null, delegate { Close(); });
+        serviceMenu = new ToolStripMenuItem("Service");
+        AddServiceEntries();
+        if (serviceMenu.DropDownItems.Count > 0)
+        {
+            programmMenu.DropDownItems.Add(serviceMenu);
+        }
         programmMenu.DropDownItems.Add(beendenMenuItem);
         menuStrip.Items.Add(programmMenu);
         MainMenuStrip = menuStrip;
@@ -27,6 +34,9 @@ public sealed class MainForm2 : Form
         WindowState = FormWindowState.Maximized;
         Load += delegate { WaitFormService.CloseWaitForm(); };
     }
+
+    /// <summary>Entries of "Programm/Service" whose screens are in the build (MainForm2.Service.cs).</summary>
+    partial void AddServiceEntries();
 
     private void OpenChild(Form form)
     {
