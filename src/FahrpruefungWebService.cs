@@ -1,13 +1,13 @@
-using System.Configuration;
+using FahrpruefungVerwaltung;
 
 /// <summary>
 /// The local FPV web service as BackupForm and DatabaseUpdateForm call it: the generated client
-/// with its address from the appSettings key "FpvServiceUrl".
+/// with its address from the setting FPV_WS_URI.
 /// </summary>
 public sealed class FahrpruefungWebService : FpvServiceClient
 {
     public FahrpruefungWebService()
     {
-        SetServiceUrl(ConfigurationManager.AppSettings["FpvServiceUrl"] ?? "http://127.0.0.1:49318/FPVWebService2013/Service.asmx");
+        SetServiceUrl(InstanceSettings.FPV_WS_URI);
     }
 }
