@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Data;
 using System.Web.Services;
 using FahrpruefungVerwaltung;
+using BMVIT = GARTELIX;
+using BMVITUtility = GARTELIXUtility;
 
 public sealed class AppointmentResultForm : System.Windows.Forms.Form
 {

@@ -1,5 +1,5 @@
 using FahrpruefungVerwaltung;
-using SJS.Utils;
+using SJSBgWorker = VELVANOR.Utils.VELVANORBgWorker;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

@@ -14,7 +14,7 @@ public sealed class DatabaseUpdateForm : Form
     private ProgressBar progressBar;
     private Label infoLabel;
     private Label warningLabel;
-    private SJS.Utils.SJSBgWorker backgroundWorker;
+    private VELVANOR.Utils.VELVANORBgWorker backgroundWorker;
     private string targetVersion = String.Empty;
 
     public DatabaseUpdateForm(string version)
@@ -192,7 +192,7 @@ public sealed class DatabaseUpdateForm : Form
         this.progressBar = new ProgressBar();
         this.infoLabel = new Label();
         this.warningLabel = new Label();
-        backgroundWorker = new SJS.Utils.SJSBgWorker();
+        backgroundWorker = new VELVANOR.Utils.VELVANORBgWorker();
         ((System.ComponentModel.ISupportInitialize)(this.pictureBox)).BeginInit();
         this.SuspendLayout();
         this.pictureBox.Image = ((System.Drawing.Image)(resources.GetObject(StringLookup.gr(-613137080))));

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GlobalStatics;
 
 /// <summary>
 /// Modal calendar that returns the chosen day as "dd.MM.yyyy" text, matching the date mask on the

@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Management;
 using System.Data;
-using GlobalStatics.PathUtility;
 using System.IO;
 using FahrpruefungVerwaltung;
 using DataDynamics.ActiveReports.Export.Text;

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Infragistics.Win.UltraWinGrid;
-using GARTELIX.Global.GlobalStatics;
+using static GARTELIX.Global.GlobalStatics;
 using FahrpruefungVerwaltung;
 
 public sealed partial class TheoryExamForm : System.Windows.Forms.Form

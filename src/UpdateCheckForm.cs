@@ -11,8 +11,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
-using GARTELIX.Global.GlobalStatics;
+using static GARTELIX.Global.GlobalStatics;
 using GARTELIX.XML_PS.FSOSystemParameterList;
+using SystemParameter = GARTELIX.XML_PS.FSOSystemParameterList.SystemParameter;
 using GARTELIX.XML_PS.FSOUpdateList;
 using GARTELIX.XML_PS.FSOVersionList;
 using GARTELIXUtility.XML;

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using GARTELIX.Global;
-using GARTELIX.Global.Messages_CONST;
+using static GARTELIX.Global.Messages_CONST;
 using GARTELIXUtility.XML;
 using FsrExchange = GARTELIX_V3_8.XML_FPV.FSOFSRExchange;
 
