@@ -5,6 +5,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using FahrpruefungVerwaltung.reports;
+using FahrpruefungVerwaltung.Global;
 using DataDynamics.ActiveReports;
 using SYSPARAM_KEY_PRV = GARTELIX.Global.GlobalStatics.SYSPARAM_KEY_PRV;
 using SYSPARAM_TEILSYSTEME = GARTELIX.Global.GlobalStatics.SYSPARAM_TEILSYSTEME;
