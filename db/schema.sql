@@ -250,3 +250,18 @@ CREATE TABLE PRUEFUNGSFRAGE (
     Dauer varchar(20),
     Punkte integer NOT NULL DEFAULT 0
 );
+
+-- ExamUtilities: subsystems and per-class exam statistics
+CREATE TABLE TEILSYSTEM (
+    Kennung varchar(50) NOT NULL,
+    Bezeichnung varchar(200),
+    Veraltet boolean NOT NULL DEFAULT false
+);
+
+-- One row per class of an exam with its result text (Fragen_ID -1: the class as a whole).
+CREATE TABLE PRUEFUNG_STATISTIK (
+    PTheorie_ID integer NOT NULL,
+    Klassen_ID integer NOT NULL,
+    Fragen_ID integer NOT NULL,
+    Ergebnis varchar(200)
+);
