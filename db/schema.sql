@@ -265,3 +265,42 @@ CREATE TABLE PRUEFUNG_STATISTIK (
     Fragen_ID integer NOT NULL,
     Ergebnis varchar(200)
 );
+
+-- test centre
+-- The test centre: one row, edited in TestCenterEditForm (its two option flags are the confirmation
+-- and export switches TransferForm reads). The last columns are read by other screens and written by
+-- none of the program's code.
+CREATE TABLE PRUEFSTELLE (
+    Pruefstelle_ID serial PRIMARY KEY,
+    Kuerzel varchar(50),
+    PL_NAME varchar(200),
+    PL_TITEL varchar(200),
+    STRASSE varchar(200),
+    PLZ varchar(10),
+    ORT varchar(100),
+    PL_STRASSE varchar(200),
+    PL_PLZ varchar(10),
+    PL_ORT varchar(100),
+    ServerURL varchar(500),
+    ZugangsID varchar(100),
+    LOGIN varchar(100),
+    PASSWORT varchar(100),
+    ConfirmationToGARTELIX boolean NOT NULL DEFAULT false,
+    ExportPruefliste boolean NOT NULL DEFAULT false,
+    AutoRefresh boolean NOT NULL DEFAULT false,
+    RefreshIntervall integer NOT NULL DEFAULT 0,
+    ThumbPrint12 varchar(100),
+    Serienummer varchar(50),
+    Pruefstelle_Ort varchar(100),
+    Systemname varchar(100),
+    SystemversionHTTP varchar(100),
+    ZielID varchar(100)
+);
+
+-- Postcodes and places for the postcode combos; nothing in the program fills it.
+CREATE TABLE PLZORT (
+    PLZ varchar(10) NOT NULL,
+    ORT varchar(100) NOT NULL
+);
+INSERT INTO PLZORT (PLZ, ORT) VALUES ('1010', 'Wien'), ('3100', 'St. Pölten'), ('4020', 'Linz'), ('5020', 'Salzburg'),
+    ('6020', 'Innsbruck'), ('6900', 'Bregenz'), ('7000', 'Eisenstadt'), ('8010', 'Graz'), ('9020', 'Klagenfurt');

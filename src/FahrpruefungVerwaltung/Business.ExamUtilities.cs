@@ -12,7 +12,7 @@ namespace FahrpruefungVerwaltung
         /// <summary>The test-centre record (one row).</summary>
         public DataSet GetAllFromPruefstelle()
         {
-            return ExecuteDataSet("SELECT * FROM PRUEFSTELLE");
+            return ExecuteDataSet("SELECT * FROM PRUEFSTELLE ORDER BY Pruefstelle_ID");
         }
 
         /// <summary>All appointments, oldest first.</summary>

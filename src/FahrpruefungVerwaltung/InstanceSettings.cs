@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Net;
+using System.Xml;
 
 namespace FahrpruefungVerwaltung
 {
@@ -61,10 +62,23 @@ namespace FahrpruefungVerwaltung
             return string.IsNullOrEmpty(proxy) ? null : new WebProxy(proxy);
         }
 
-        private static string Setting(string key)
+        internal static string Setting(string key)
         {
             KeyValueConfigurationElement element = config.AppSettings.Settings[key];
             return element == null ? string.Empty : element.Value;
+        }
+
+        /// <summary>
+        /// Changes a setting and writes it into the configuration file (ClientSettingsForm). The file is
+        /// edited as XML: Mono's Configuration.Save drops the sections it did not change.
+        /// </summary>
+        internal static void SaveSetting(string key, string value)
+        {
+            config.AppSettings.Settings[key].Value = value;
+            XmlDocument file = new XmlDocument { PreserveWhitespace = true };
+            file.Load(config.FilePath);
+            ((XmlElement)file.SelectSingleNode("/configuration/appSettings/add[@key='" + key + "']")).SetAttribute("value", value);
+            file.Save(config.FilePath);
         }
     }
 }
