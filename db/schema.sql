@@ -265,3 +265,17 @@ CREATE TABLE PRUEFUNG_STATISTIK (
     Fragen_ID integer NOT NULL,
     Ergebnis varchar(200)
 );
+
+-- users
+-- The program's users (FsoDataImporter's user list: id, version, serial number, two columns the list leaves
+-- empty, bPK, role, active). The card login matches a card's identity link and writes its names.
+CREATE TABLE FPVBENUTZER (
+    BN_ID integer PRIMARY KEY,
+    BN_VERSION integer NOT NULL DEFAULT 0,
+    BN_SN bigint NOT NULL DEFAULT 0,
+    BN_VORNAME varchar(100),
+    BN_NACHNAME varchar(100),
+    BN_BPK varchar(200),
+    BN_ROLLE integer,
+    BN_AKTIV boolean NOT NULL DEFAULT true
+);

@@ -3,6 +3,7 @@ using System.Data;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Web.Services;
+using FahrpruefungVerwaltung;
 using BMVIT = GARTELIX;
 
 public sealed class LoginForm : System.Windows.Forms.Form {
