@@ -304,3 +304,16 @@ CREATE TABLE PLZORT (
 );
 INSERT INTO PLZORT (PLZ, ORT) VALUES ('1010', 'Wien'), ('3100', 'St. Pölten'), ('4020', 'Linz'), ('5020', 'Salzburg'),
     ('6020', 'Innsbruck'), ('6900', 'Bregenz'), ('7000', 'Eisenstadt'), ('8010', 'Graz'), ('9020', 'Klagenfurt');
+-- users
+-- The program's users (FsoDataImporter's user list: id, version, serial number, two columns the list leaves
+-- empty, bPK, role, active). The card login matches a card's identity link and writes its names.
+CREATE TABLE FPVBENUTZER (
+    BN_ID integer PRIMARY KEY,
+    BN_VERSION integer NOT NULL DEFAULT 0,
+    BN_SN bigint NOT NULL DEFAULT 0,
+    BN_VORNAME varchar(100),
+    BN_NACHNAME varchar(100),
+    BN_BPK varchar(200),
+    BN_ROLLE integer,
+    BN_AKTIV boolean NOT NULL DEFAULT true
+);

@@ -20,13 +20,14 @@ public sealed partial class MainForm2 : Form
         beendenMenuItem = new ToolStripMenuItem("Beenden", null, delegate { Close(); });
         serviceMenu = new ToolStripMenuItem("Service");
         AddServiceEntries();
-        AddPruefstelleEntries();
         if (serviceMenu.DropDownItems.Count > 0)
         {
             programmMenu.DropDownItems.Add(serviceMenu);
         }
         programmMenu.DropDownItems.Add(beendenMenuItem);
         menuStrip.Items.Add(programmMenu);
+        AddPruefstelleEntries();
+        AddBenutzerEntries();
         MainMenuStrip = menuStrip;
         Controls.Add(menuStrip);
         IsMdiContainer = true;
@@ -39,6 +40,7 @@ public sealed partial class MainForm2 : Form
     /// <summary>Entries of "Programm/Service" whose screens are in the build (MainForm2.Service.cs).</summary>
     partial void AddServiceEntries();
     partial void AddPruefstelleEntries();
+    partial void AddBenutzerEntries();
 
     private void OpenChild(Form form)
     {
