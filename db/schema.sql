@@ -265,3 +265,10 @@ CREATE TABLE PRUEFUNG_STATISTIK (
     Fragen_ID integer NOT NULL,
     Ergebnis varchar(200)
 );
+
+-- media
+-- The licence register's locations of this test centre (TransferForm fetches them).
+CREATE TABLE STANDORT (
+    Standort_ID integer PRIMARY KEY,
+    Bezeichnung varchar(200)
+);

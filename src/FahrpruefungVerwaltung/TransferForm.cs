@@ -13,6 +13,7 @@ using GARTELIX.Global;
 using static GARTELIX.Global.Messages_CONST;
 using GARTELIXUtility.XML;
 using FsrExchange = GARTELIX_V3_8.XML_FPV.FSOFSRExchange;
+using FahrpruefungVerwaltung.Properties;
 
 namespace FahrpruefungVerwaltung {
 

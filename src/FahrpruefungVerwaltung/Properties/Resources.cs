@@ -14,6 +14,17 @@ namespace FahrpruefungVerwaltung.Properties
         // FsoDataImporter
 
         // TransferForm
+        internal static string Title1 { get { return "Datenaustausch mit dem Führerscheinregister"; } }
+        internal static string RALRIVELInfoText3 { get { return "Die Zugangsdaten der Prüfstelle (Benutzer, Passwort, Zertifikat) sind unvollständig. Der Prüfungstermin kann nicht übermittelt werden."; } }
+        internal static string RALRIVELInfoText5 { get { return "Die Zugangsdaten der Prüfstelle (Benutzer, Passwort, Zertifikat) sind unvollständig. Die Anträge können nicht abgerufen werden."; } }
+        internal static string OSTAGANTRAGERROR1 { get { return "Es sind keine Standorte vorhanden. Bitte zuerst die Standorte abrufen (Initialisierung)."; } }
+        internal static string OSTAGANTRAGERROR2 { get { return "Bitte wählen Sie einen Standort aus."; } }
+        internal static string ButtonLabel1 { get { return "Übertragen"; } }
+        internal static string BtnFromGARTELIX { get { return "Anträge abrufen"; } }
+        internal static string button_bmp1 { get { return "Abbrechen"; } }
+        internal static string button_bmp5 { get { return "Schließen"; } }
+        internal static string XSDTargetNameSpace { get { return "http://www.fsr.example/fsofsr"; } }
+        internal static string XSDNewTargetNameSpace { get { return "http://www.fsr.example/fsofsr/export"; } }
 
     }
 }
