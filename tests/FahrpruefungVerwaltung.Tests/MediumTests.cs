@@ -19,19 +19,28 @@ namespace FahrpruefungVerwaltung.Tests
     /// ExamUtilities.ClearDriveFiles on a medium (a tmpfs mounted under /media: needs root, as CI runs).
     /// Mono keeps certificates under XDG_CONFIG_HOME/.mono: the tests' store is a folder of its own.
     /// </summary>
-    public class MediumTests
+    public class MediumTests : IClassFixture<MediumTests.Speicher>
     {
         private static readonly string Ordner = Path.Combine(Path.GetTempPath(), "fpv-medium-" + Process.GetCurrentProcess().Id);
 
-        static MediumTests()
+        /// <summary>The tests' certificate store, from before the first test of the class to after the last.</summary>
+        public sealed class Speicher : IDisposable
         {
-            Directory.CreateDirectory(Ordner);
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Ordner);
+            public Speicher()
+            {
+                Directory.CreateDirectory(Ordner);
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Ordner);
+            }
+
+            public void Dispose()
+            {
+                Directory.Delete(Ordner, true);
+            }
         }
 
         private static void Run(string file, string args)
         {
-            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, WorkingDirectory = Ordner, RedirectStandardOutput = true, RedirectStandardError = true }))
+            using (Process p = Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true }))
             {
                 p.StandardOutput.ReadToEnd();
                 p.WaitForExit();
@@ -76,11 +85,12 @@ namespace FahrpruefungVerwaltung.Tests
             Assert.False(fragen.ContainsKey(9003));
 
             // This installation's certificate, as certmgr puts it into the store, and its thumbprint in the settings.
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=FPV-Test -days 2 -keyout k.pem -out c.pem");
-            Run("openssl", "pkcs12 -export -inkey k.pem -in c.pem -out z.pfx -passout pass:x -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
-            Run("certmgr", "-add -c -p x My z.pfx");
+            string k = Path.Combine(Ordner, "k.pem"), c = Path.Combine(Ordner, "c.pem"), z = Path.Combine(Ordner, "z.pfx");
+            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=FPV-Test -days 2 -keyout " + k + " -out " + c);
+            Run("openssl", "pkcs12 -export -inkey " + k + " -in " + c + " -out " + z + " -passout pass:x -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+            Run("certmgr", "-add -c -p x My " + z);
             KeyValueConfigurationElement thumbprint = ((Configuration)typeof(InstanceSettings).GetField("config", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).AppSettings.Settings["Cert_ThumbPrint"];
-            thumbprint.Value = new X509Certificate2(Path.Combine(Ordner, "c.pem")).Thumbprint;
+            thumbprint.Value = new X509Certificate2(c).Thumbprint;
             try
             {
                 string datei = Path.Combine(Ordner, StringLookup.gr(-613150997));
