@@ -317,3 +317,10 @@ CREATE TABLE FPVBENUTZER (
     BN_ROLLE integer,
     BN_AKTIV boolean NOT NULL DEFAULT true
 );
+
+-- media
+-- The licence register's locations of this test centre (TransferForm fetches them).
+CREATE TABLE STANDORT (
+    Standort_ID integer PRIMARY KEY,
+    Bezeichnung varchar(200)
+);
