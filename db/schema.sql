@@ -304,6 +304,16 @@ CREATE TABLE PLZORT (
 );
 INSERT INTO PLZORT (PLZ, ORT) VALUES ('1010', 'Wien'), ('3100', 'St. Pölten'), ('4020', 'Linz'), ('5020', 'Salzburg'),
     ('6020', 'Innsbruck'), ('6900', 'Bregenz'), ('7000', 'Eisenstadt'), ('8010', 'Graz'), ('9020', 'Klagenfurt');
+
+-- appointments
+-- The modules this installation may use (GetWhiteList; the central service's whitelist): the forms read
+-- the category name in the second column. One row: a plain theory installation.
+CREATE TABLE WHITELIST (
+    MODUL_ID integer PRIMARY KEY,
+    MODUL_KATEGORIE varchar(50) NOT NULL
+);
+INSERT INTO WHITELIST VALUES (0, 'THEORIE');
+
 -- users
 -- The program's users (FsoDataImporter's user list: id, version, serial number, two columns the list leaves
 -- empty, bPK, role, active). The card login matches a card's identity link and writes its names.
@@ -324,3 +334,17 @@ CREATE TABLE STANDORT (
     Standort_ID integer PRIMARY KEY,
     Bezeichnung varchar(200)
 );
+-- attempts
+-- Attempt columns the attempts window and the theory-exam wizard keep: who changed the attempt last and a
+-- remark (an appointment with changed attempts can't be deleted), whether the exam went onto a medium, the
+-- supervisor's activation, the stored exam query and the question-set date stamped on it.
+ALTER TABLE PRUEFUNG_THEORIE
+    ADD COLUMN PT_AENDERUNG_USER varchar(100),
+    ADD COLUMN PT_BEMERKUNG text,
+    ADD COLUMN AufDatentraeger boolean NOT NULL DEFAULT false,
+    ADD COLUMN Aktivierung_Zeit timestamp,
+    ADD COLUMN Aktivierung_Person varchar(200),
+    ADD COLUMN Aktivierung_Info varchar(200),
+    ADD COLUMN IsOnline boolean,
+    ADD COLUMN ExamQuery text,
+    ADD COLUMN Fragenstand_Datum timestamp;

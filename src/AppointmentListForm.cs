@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using GARTELIX.Global;
 using FahrpruefungVerwaltung;
+using Label = System.Windows.Forms.Label;
 
 public sealed class AppointmentListForm : Form
 {

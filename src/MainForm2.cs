@@ -27,6 +27,8 @@ public sealed partial class MainForm2 : Form
         programmMenu.DropDownItems.Add(beendenMenuItem);
         menuStrip.Items.Add(programmMenu);
         AddPruefstelleEntries();
+        AddTermineEntries();
+        AddAntraegeEntries();
         AddBenutzerEntries();
         MainMenuStrip = menuStrip;
         Controls.Add(menuStrip);
@@ -41,6 +43,8 @@ public sealed partial class MainForm2 : Form
     partial void AddServiceEntries();
     partial void AddPruefstelleEntries();
     partial void AddBenutzerEntries();
+    partial void AddAntraegeEntries();
+    partial void AddTermineEntries();
 
     private void OpenChild(Form form)
     {

@@ -13,7 +13,7 @@ namespace FahrpruefungVerwaltung.Tests
         [Fact]
         public void ProcessingParticipantsStopsAtTheExchangeCallWithTheDialogsMessage()
         {
-            Business.ExecuteNonQuery("INSERT INTO PRUEFSTELLE (LOGIN, PASSWORT, ThumbPrint12) VALUES ('ps1', 'geheim', 'AB12'); INSERT INTO STANDORT VALUES (3, 'Wien Mitte')");
+            Business.ExecuteNonQuery("DELETE FROM PRUEFSTELLE; INSERT INTO PRUEFSTELLE (LOGIN, PASSWORT, ThumbPrint12) VALUES ('ps1', 'geheim', 'AB12'); INSERT INTO STANDORT VALUES (3, 'Wien Mitte')");
             using (TransferForm dialog = new TransferForm(StringLookup.gr(-613150016), StringLookup.gr(-613149981)))
             {
                 dialog.Show();

@@ -10,6 +10,15 @@ namespace FahrpruefungVerwaltung.Properties
         internal static string PRUEFUNG_TYPE_PRAXIS { get { return "Praxisprüfung"; } }
 
         // AntragListForm
+        internal static string MsgGeburtsdatumFehlerhaft { get { return "Das Geburtsdatum ist ungültig (TT.MM.JJJJ)."; } }
+        internal static string Beurteilt { get { return "Beurteilt"; } }
+        internal static string QAntragNummer { get { return "Der Antrag Nr."; } }
+        internal static string QAntraegeNichtExportiert { get { return "konnte nicht exportiert werden. "; } }
+        internal static string QAntragNaechsterExport { get { return "Soll mit dem nächsten Antrag fortgesetzt werden?"; } }
+        internal static string QAntraegeExportieren { get { return "Anträge exportieren"; } }
+        internal static string FPVExport { get { return "FPVExport_"; } }
+        internal static string DoEndung { get { return ".xml"; } }
+        internal static string Xml2Pfad { get { return "\\"; } }
 
         // FsoDataImporter
 
