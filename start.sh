@@ -4,6 +4,8 @@
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
+# The program reads and writes dates the Austrian way (dd.MM.yyyy).
+export LANG=de_AT.UTF-8
 dotnet build -nologo -v q
 bash db/pg.sh
 cd bin/Debug/net48
