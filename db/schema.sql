@@ -265,3 +265,31 @@ CREATE TABLE PRUEFUNG_STATISTIK (
     Fragen_ID integer NOT NULL,
     Ergebnis varchar(200)
 );
+
+-- results
+-- Printed state and manipulation mark of an exam's result. The FPV users (supervisors) and the
+-- classes of an exam model with the percentage needed to pass (Limitwert; order as FsoDataImporter
+-- supplies them) as far as the results read them; other areas define these two tables in full.
+ALTER TABLE PRUEFUNG_THEORIE ADD COLUMN Gedruckt boolean NOT NULL DEFAULT false;
+ALTER TABLE PRUEFUNG_THEORIE ADD COLUMN Manipuliert boolean NOT NULL DEFAULT false;
+
+CREATE TABLE IF NOT EXISTS FPVBENUTZER (
+    BN_ID integer PRIMARY KEY,
+    BN_VORNAME varchar(100),
+    BN_NACHNAME varchar(100)
+);
+
+CREATE TABLE IF NOT EXISTS PM_KLASSE (
+    PM_ID bigint NOT NULL,
+    PM_Version bigint NOT NULL,
+    Klassen_ID bigint NOT NULL,
+    AnzLeicht integer,
+    AnzMittel integer,
+    AnzSchwer integer,
+    Limitwert integer,
+    Aktiv boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (PM_ID, PM_Version, Klassen_ID)
+);
+-- The test centre's number and short name, which the exam protocol and the export read (when the
+-- test-centre table is there).
+ALTER TABLE IF EXISTS PRUEFSTELLE ADD COLUMN IF NOT EXISTS Pruefstellennummer integer, ADD COLUMN IF NOT EXISTS Kurzzeichen varchar(50);

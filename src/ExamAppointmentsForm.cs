@@ -281,11 +281,11 @@ public sealed class ExamAppointmentsForm : System.Windows.Forms.Form
 			// The fixed 1999 lower bound keeps the expression valid when no date is added, so more
 			// clauses can always be appended with AND.
 			string selectQuery_firstTable = "Begin_Theorie >= #" + "01.01.1999" + "#";
-			// The date only applies under the "Datum" filter; the text goes into #...# and relies
-			// on DataTable's date parsing.
+			// The date only applies under the "Datum" filter; DataTable reads #...# dates as
+			// MM/dd/yyyy (invariant), so the typed dd.MM.yyyy is handed over in that form.
 			if(cmbFilter.SelectedIndex == 2 && !this.txtDate.Text.Equals("  .  .    "))
 			{
-				selectQuery_firstTable += " AND Begin_Theorie >= #" + this.txtDate.Text + "#";
+				selectQuery_firstTable += " AND Begin_Theorie >= #" + System.DateTime.ParseExact(this.txtDate.Text, "dd.MM.yyyy", System.Globalization.CultureInfo.InvariantCulture).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#";
 			}
             // Rows with a KuerzelAusschluss value are left out.
             selectQuery_firstTable += " AND KuerzelAusschluss IS NULL ";
@@ -340,7 +340,7 @@ public sealed class ExamAppointmentsForm : System.Windows.Forms.Form
 						lvi.SubItems.Add(pruefungTheorie.Antrag.Kandidat.PLZ + ", " + pruefungTheorie.Antrag.Kandidat.Ort);
 						lvi.SubItems.Add(pruefungTheorie.Antrag.Kandidat.Strasse);
 						lvi.SubItems.Add(pruefungTheorie.Sprache.KurzZeichen);
-						lvi.SubItems.Add(module.Trim(','));
+						lvi.SubItems.Add(module.TrimEnd(' ', ','));
 						// PruefungsTermin is set before UpdateTeoStatus, which reads its Datum.
 						pruefungTheorie.PruefungsTermin = new Pruefungstermin(pruefungTheorie.PT_ID);
 						// A missing status is computed and saved while the list is loading, so a

@@ -194,7 +194,7 @@ public sealed class ExamExportForm : Form {
                         });
                         result.kSprache = exam.Sprache.KurzZeichen;
                         result.kAntritt = exam.AntrittNr.ToString();
-                        result.kSprachHelfer = exam.Sprachhelfer == true ? GARTELIX_V1_1.XML_FPV.FSOLifePErgebnis.CBool.Falsch : GARTELIX_V1_1.XML_FPV.FSOLifePErgebnis.CBool.Wahr;
+                        result.kSprachHelfer = exam.Sprachhelfer == true ? GARTELIX_V1_1.XML_FPV.FSOLifePErgebnis.CBool.Wahr : GARTELIX_V1_1.XML_FPV.FSOLifePErgebnis.CBool.Falsch;
 
                         // Only the first five classes fit the Ergebnis fields. Any further classes
                         // are not exported.

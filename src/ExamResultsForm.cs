@@ -533,7 +533,7 @@ public sealed class ExamResultsForm : Form
         this.btnPrint.TabIndex = 12;
         this.btnPrint.Text = "Einstellung";
         this.btnPrint.UseVisualStyleBackColor = true;
-        this.btnPrint.Click += new System.EventHandler(this.buForce_Click);
+        this.btnPrint.Click += new System.EventHandler(this.buPrint_Click);
         // 
         // btnForce
         // 
@@ -543,7 +543,7 @@ public sealed class ExamResultsForm : Form
         this.btnForce.TabIndex = 11;
         this.btnForce.Text = "Erzwingen";
         this.btnForce.UseVisualStyleBackColor = true;
-        this.btnForce.Click += new System.EventHandler(this.buPrint_Click);
+        this.btnForce.Click += new System.EventHandler(this.buForce_Click);
         // 
         // btnCopyDoc
         // 

@@ -7,6 +7,8 @@ using System.Windows.Forms;
 using FahrpruefungVerwaltung.reports;
 using FahrpruefungVerwaltung.Global;
 using DataDynamics.ActiveReports;
+using Label = System.Windows.Forms.Label;
+using TextBox = System.Windows.Forms.TextBox;
 using SYSPARAM_KEY_PRV = GARTELIX.Global.GlobalStatics.SYSPARAM_KEY_PRV;
 using SYSPARAM_TEILSYSTEME = GARTELIX.Global.GlobalStatics.SYSPARAM_TEILSYSTEME;
 

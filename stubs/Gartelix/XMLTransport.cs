@@ -67,6 +67,14 @@ namespace GARTELIXUtility.XML
             if (replacement != null)
             {
                 xml = xml.Replace(replacement.OldValue, replacement.NewValue);
+                // An element renamed to a prefixed name ("<name" -> "<prefix:name") gets its end tag
+                // renamed too, and the prefix is bound to the schema's target namespace.
+                int colon = replacement.NewValue.IndexOf(':');
+                if (replacement.OldValue.StartsWith("<") && replacement.NewValue.StartsWith("<") && colon > 0)
+                {
+                    xml = xml.Replace("</" + replacement.OldValue.Substring(1) + ">", "</" + replacement.NewValue.Substring(1) + ">");
+                    xml = xml.Replace(replacement.NewValue, replacement.NewValue + " xmlns:" + replacement.NewValue.Substring(1, colon - 1) + "=\"" + TargetNamespace(xsdPath) + "\"");
+                }
             }
             result = Validate(xml, xsdPath);
             return xml;
@@ -122,6 +130,23 @@ namespace GARTELIXUtility.XML
             {
                 byte[] hash = hmac.ComputeHash(Encoding.UTF8.GetBytes(content));
                 return asFileName ? BitConverter.ToString(hash).Replace("-", string.Empty).ToLowerInvariant() : Convert.ToBase64String(hash);
+            }
+        }
+
+        /// <summary>The schema file's targetNamespace; empty when there is none or no readable file.</summary>
+        private static string TargetNamespace(string xsdPath)
+        {
+            try
+            {
+                using (XmlReader schema = XmlReader.Create(new StreamReader(xsdPath)))
+                {
+                    schema.MoveToContent();
+                    return schema.GetAttribute("targetNamespace") ?? string.Empty;
+                }
+            }
+            catch (Exception)
+            {
+                return string.Empty;
             }
         }
 
