@@ -27,10 +27,10 @@ namespace FahrpruefungVerwaltung
             return ExecuteDataSet("SELECT * FROM TEILSYSTEM WHERE Kennung = @Kennung AND Veraltet", new SqlParameter("@Kennung", kennung));
         }
 
-        /// <summary>Records the result of one class of an exam.</summary>
+        /// <summary>Records the result of one class of an exam, replacing the one recorded before.</summary>
         public void writeExamResultStatistikInfo(int pTheorieId, int klassenId, int fragenId, string ergebnis)
         {
-            ExecuteNonQuery("INSERT INTO PRUEFUNG_STATISTIK (PTheorie_ID, Klassen_ID, Fragen_ID, Ergebnis) VALUES (@PTheorie_ID, @Klassen_ID, @Fragen_ID, @Ergebnis)",
+            ExecuteNonQuery("DELETE FROM PRUEFUNG_STATISTIK WHERE PTheorie_ID = @PTheorie_ID AND Klassen_ID = @Klassen_ID AND Fragen_ID = @Fragen_ID; INSERT INTO PRUEFUNG_STATISTIK (PTheorie_ID, Klassen_ID, Fragen_ID, Ergebnis) VALUES (@PTheorie_ID, @Klassen_ID, @Fragen_ID, @Ergebnis)",
                 new SqlParameter("@PTheorie_ID", pTheorieId), new SqlParameter("@Klassen_ID", klassenId),
                 new SqlParameter("@Fragen_ID", fragenId), new SqlParameter("@Ergebnis", ergebnis));
         }

@@ -51,7 +51,10 @@ INSERT INTO PRUEFUNGSFRAGE (PTheorie_ID, Fragen_ID, Klassen_ID, Antwort1, Antwor
             // 71 % of GW is below its 80 %: failed; B passed; so the exam is passed in part.
             Assert.Equal(StringLookup.gr(-613151877), ExamUtilities.GetResultText(gw));
             Assert.Equal(StringLookup.gr(-613151925), ExamUtilities.GetResultText(b));
+            ExamUtilities.WriteExamStatistics(klassen, 9101, new Business());
             Assert.Equal(StringLookup.gr(-613151979), ExamUtilities.WriteExamStatistics(klassen, 9101, new Business()));
+            // Evaluated twice: still one statistics row per class.
+            Assert.Equal(2L, Business.ExecuteScalar("SELECT count(*) FROM PRUEFUNG_STATISTIK WHERE PTheorie_ID = 9101"));
         }
 
         [Fact]
