@@ -272,7 +272,7 @@ CREATE TABLE PRUEFUNG_STATISTIK (
 -- none of the program's code.
 CREATE TABLE PRUEFSTELLE (
     Pruefstelle_ID serial PRIMARY KEY,
-    Kuerzel varchar(50),
+    Kurzzeichen varchar(50),
     PL_NAME varchar(200),
     PL_TITEL varchar(200),
     STRASSE varchar(200),
@@ -348,3 +348,23 @@ ALTER TABLE PRUEFUNG_THEORIE
     ADD COLUMN IsOnline boolean,
     ADD COLUMN ExamQuery text,
     ADD COLUMN Fragenstand_Datum timestamp;
+-- results
+-- Printed state and manipulation mark of an exam's result, and the
+-- classes of an exam model with the percentage needed to pass (Limitwert; order as FsoDataImporter
+-- supplies them) as far as the results read them.
+ALTER TABLE PRUEFUNG_THEORIE ADD COLUMN Gedruckt boolean NOT NULL DEFAULT false;
+ALTER TABLE PRUEFUNG_THEORIE ADD COLUMN Manipuliert boolean NOT NULL DEFAULT false;
+
+CREATE TABLE IF NOT EXISTS PM_KLASSE (
+    PM_ID bigint NOT NULL,
+    PM_Version bigint NOT NULL,
+    Klassen_ID bigint NOT NULL,
+    AnzLeicht integer,
+    AnzMittel integer,
+    AnzSchwer integer,
+    Limitwert integer,
+    Aktiv boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (PM_ID, PM_Version, Klassen_ID)
+);
+-- The test centre's number, which the exam protocol and the export read.
+ALTER TABLE PRUEFSTELLE ADD COLUMN Pruefstellennummer integer;

@@ -29,6 +29,7 @@ public sealed partial class MainForm2 : Form
         AddPruefstelleEntries();
         AddTermineEntries();
         AddAntraegeEntries();
+        AddErgebnisseEntries();
         AddBenutzerEntries();
         MainMenuStrip = menuStrip;
         Controls.Add(menuStrip);
@@ -45,6 +46,7 @@ public sealed partial class MainForm2 : Form
     partial void AddBenutzerEntries();
     partial void AddAntraegeEntries();
     partial void AddTermineEntries();
+    partial void AddErgebnisseEntries();
 
     private void OpenChild(Form form)
     {

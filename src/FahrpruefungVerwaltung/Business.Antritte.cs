@@ -23,7 +23,7 @@ namespace FahrpruefungVerwaltung
         /// status), Sprache_ID, Klasse (the attempt's classes), Datum (theory: its classes, which the list
         /// resolves to codes; practical: the appointment's day) and Von (the appointment's time).
         /// </summary>
-        private const string AntrittAbfrage = "SELECT x.*, x.Status AS ST_ANWESEND, x.SprachenID AS Sprache_ID, " +
+        private const string AntrittAbfrage = "SELECT x.*, x.Kandidat_ID AS KandidatenID, x.Status AS ST_ANWESEND, x.SprachenID AS Sprache_ID, " +
             "CASE WHEN pt.typ = 'T' THEN x.TheorieKlassen ELSE x.PraxisKlassen END AS Klasse, " +
             "CASE WHEN pt.typ = 'T' THEN x.TheorieKlassen ELSE to_char(pt.datum, 'DD.MM.YYYY') END AS Datum, to_char(pt.datum, 'HH24:MI') AS Von " + AntrittVon;
 
@@ -88,11 +88,6 @@ namespace FahrpruefungVerwaltung
             werte.Add(new SqlParameter("@video", pt.VideoPruefung));
             werte.Add(new SqlParameter("@dgs", pt.DgsPruefung));
             return werte.ToArray();
-        }
-
-        public DataSet getAllePruefungsfragenWithPTheorieID(int pTheorieId)
-        {
-            return ExecuteDataSet("SELECT * FROM PRUEFUNGSFRAGE WHERE PTheorie_ID = @id", new SqlParameter("@id", pTheorieId));
         }
 
         /// <summary>Sets the status and whether the exam was written onto a medium.</summary>

@@ -10,7 +10,7 @@ namespace FahrpruefungVerwaltung
     public partial class Business
     {
         // The columns insertPruefstelle and updatePruefstelle write, in the order of their arguments.
-        private static readonly string[] PruefstelleSpalten = { "Kuerzel", "STRASSE", "PLZ", "ORT", "PL_NAME", "PL_TITEL",
+        private static readonly string[] PruefstelleSpalten = { "Kurzzeichen", "STRASSE", "PLZ", "ORT", "PL_NAME", "PL_TITEL",
             "ServerURL", "ZugangsID", "LOGIN", "PASSWORT", "PL_PLZ", "PL_ORT", "PL_STRASSE",
             "ConfirmationToGARTELIX", "ExportPruefliste", "AutoRefresh", "RefreshIntervall" };
 
