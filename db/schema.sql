@@ -265,3 +265,119 @@ CREATE TABLE PRUEFUNG_STATISTIK (
     Fragen_ID integer NOT NULL,
     Ergebnis varchar(200)
 );
+
+-- service
+-- Update check (subsystem versions, update list), the catalogue and user import from the central service
+-- (columns in the order FsoDataImporter supplies them), DGS video information.
+
+-- The version each subsystem runs, and the version the central service offers it until a deadline.
+ALTER TABLE TEILSYSTEM ADD COLUMN Version varchar(50), ADD COLUMN NeueVersion varchar(50),
+    ADD COLUMN VersionAbgleich boolean NOT NULL DEFAULT false, ADD COLUMN BisDatum timestamp;
+
+CREATE TABLE UPDATELISTE (
+    Programm varchar(100) NOT NULL,
+    VersionAktuell varchar(50),
+    VersionNeu varchar(50) NOT NULL,
+    UpdateURL varchar(500),
+    InstallationBis timestamp,
+    InstallInfoText text,
+    InstallInfoURL varchar(500),
+    RequiredDBVersion varchar(50),
+    PRIMARY KEY (Programm, VersionNeu)
+);
+
+CREATE TABLE THEMAGRUPPEN (
+    ID bigint NOT NULL,
+    Version bigint NOT NULL,
+    Bezeichnung varchar(500),
+    Zivil boolean,
+    Aktiv boolean NOT NULL DEFAULT true,
+    SN bigint,
+    Gueltig_Von timestamp,
+    Gueltig_Bis timestamp,
+    Klassen_ID bigint,
+    PRIMARY KEY (ID, Version)
+);
+
+-- Classes of an exam model with the number of easy, medium and hard questions.
+CREATE TABLE PM_KLASSE (
+    PM_ID bigint NOT NULL,
+    PM_Version bigint NOT NULL,
+    Klassen_ID bigint NOT NULL,
+    AnzLeicht integer,
+    AnzMittel integer,
+    AnzSchwer integer,
+    Limitwert integer,
+    Aktiv boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (PM_ID, PM_Version, Klassen_ID)
+);
+
+-- Topic groups (and topics) a class of an exam model draws its questions from.
+CREATE TABLE PM_KLASSE_ENTRY (
+    PM_ID bigint NOT NULL,
+    Pos integer NOT NULL,
+    PM_Version bigint NOT NULL,
+    Klassen_ID bigint NOT NULL,
+    Themagruppen_ID bigint,
+    Anzahl integer,
+    Aktiv boolean NOT NULL DEFAULT true,
+    Themen_ID bigint,
+    PRIMARY KEY (PM_ID, Pos, PM_Version, Klassen_ID)
+);
+
+-- Question and answer texts of a question in one language, with their video and audio files.
+CREATE TABLE FRAGETEXTE (
+    Fragen_ID bigint NOT NULL,
+    Version bigint NOT NULL,
+    Sprache varchar(20) NOT NULL,
+    FrageText text,
+    Antwort1 text,
+    Antwort2 text,
+    Antwort3 text,
+    Antwort4 text,
+    FrageVideo varchar(500),
+    FrageAudio varchar(500),
+    Antwort1Audio varchar(500),
+    Antwort1Video varchar(500),
+    Antwort2Video varchar(500),
+    Antwort3Video varchar(500),
+    Antwort4Video varchar(500),
+    Antwort2Audio varchar(500),
+    Antwort3Audio varchar(500),
+    Antwort4Audio varchar(500),
+    Aktiv boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (Fragen_ID, Version, Sprache)
+);
+
+CREATE TABLE ZUSATZFRAGEN (
+    Fragen_Level integer,
+    Fragen_ID bigint NOT NULL,
+    Version bigint NOT NULL,
+    ZusatzFragen_ID bigint,
+    Aktiv boolean NOT NULL DEFAULT true,
+    PRIMARY KEY (Fragen_ID, Version)
+);
+
+-- FPV users from the central service's user list; the two card columns are empty there (Rolle: FAHRPRUEFUNG_ROLES).
+CREATE TABLE FPVBENUTZER (
+    ID bigint PRIMARY KEY,
+    Version bigint NOT NULL,
+    SN bigint,
+    Kartenkennung varchar(200),
+    Kartenkategorie varchar(200),
+    BPK varchar(200),
+    Rolle integer NOT NULL,
+    Aktiv boolean NOT NULL DEFAULT true
+);
+
+-- DGS video packages: question, serial number and the (encrypted) file of each video type.
+CREATE TABLE DGSVIDEOINFOS (
+    ID bigint PRIMARY KEY,
+    Fragen_ID bigint NOT NULL,
+    DgsSeriennummer bigint NOT NULL,
+    Intro varchar(500),
+    Outro varchar(500),
+    Frage varchar(500),
+    Antwort varchar(500),
+    Einzelvideo varchar(500)
+);

@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using FahrpruefungVerwaltung;
+using FahrpruefungVerwaltung.Properties;
 using System.Threading;
 using System.Collections;
 using GARTELIXUtility.ZIP;

@@ -20,6 +20,7 @@ public sealed partial class MainForm2 : Form
         beendenMenuItem = new ToolStripMenuItem("Beenden", null, delegate { Close(); });
         serviceMenu = new ToolStripMenuItem("Service");
         AddServiceEntries();
+        AddStatistikEntries();
         if (serviceMenu.DropDownItems.Count > 0)
         {
             programmMenu.DropDownItems.Add(serviceMenu);
@@ -37,6 +38,7 @@ public sealed partial class MainForm2 : Form
 
     /// <summary>Entries of "Programm/Service" whose screens are in the build (MainForm2.Service.cs).</summary>
     partial void AddServiceEntries();
+    partial void AddStatistikEntries();
 
     private void OpenChild(Form form)
     {

@@ -28,7 +28,7 @@ public sealed class MinVersionForm : Form
 
     private void ContinueButton_Click(object sender, EventArgs e)
     {
-        DrivingTestForm form = new DrivingTestForm();
+        DrivingTestForm form = new DrivingTestForm(string.Empty);
         // ShowDialog blocks until the driving test form closes, so this form stays hidden
         // meanwhile and closes afterwards.
         base.Hide();
