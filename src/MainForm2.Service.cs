@@ -18,7 +18,7 @@ public sealed partial class MainForm2
     /// <summary>Asks for the version to bring the database to and runs the update through the FPV service.</summary>
     private void UpdateDatabase()
     {
-        string version = Interaction.InputBox("Auf welche Version soll die Datenbank aktualisiert werden?", "Datenbank aktualisieren", string.Empty).Trim();
+        string version = Interaction.InputBox("Neue Version der Datenbank:", "Datenbank aktualisieren", string.Empty).Trim();
         if (version.Length > 0 && new DatabaseUpdateForm(version).ShowDialog(this) == DialogResult.OK)
         {
             MessageBox.Show(this, "Die Datenbank wurde auf Version " + version + " aktualisiert.", "Datenbank aktualisieren", MessageBoxButtons.OK, MessageBoxIcon.Information);
