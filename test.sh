@@ -12,6 +12,6 @@ port=$(sed -n 's|.*FPV_WS_URI" value="http://[^:]*:\([0-9]*\).*|\1|p' Fahrpruefu
 if ! (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then
     mono ../../../../../stubs/FpvService/bin/Debug/net48/FpvService.exe FahrpruefungVerwaltung.exe.config >/dev/null &
     trap "kill $!" EXIT
-    sleep 1
+    for i in $(seq 20); do (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null && break; sleep 0.5; done
 fi
 xvfb-run -a mono "$runner/xunit.console.exe" FahrpruefungVerwaltung.Tests.dll -noappdomain -parallel none "$@"
