@@ -30,6 +30,7 @@ public sealed partial class MainForm2 : Form
         AddTermineEntries();
         AddAntraegeEntries();
         AddErgebnisseEntries();
+        AddStatistikEntries();
         AddBenutzerEntries();
         MainMenuStrip = menuStrip;
         Controls.Add(menuStrip);
@@ -47,6 +48,7 @@ public sealed partial class MainForm2 : Form
     partial void AddAntraegeEntries();
     partial void AddTermineEntries();
     partial void AddErgebnisseEntries();
+    partial void AddStatistikEntries();
 
     private void OpenChild(Form form)
     {
