@@ -59,16 +59,6 @@ namespace FahrpruefungVerwaltung.reports
 			return text.Length == 0 ? "-" : text.Trim();
 		}
 
-		private static DataDynamics.ActiveReports.Label NeuesLabel(Section section, string text, float left, float top, float width)
-		{
-			DataDynamics.ActiveReports.Label label = new DataDynamics.ActiveReports.Label();
-			label.Text = text;
-			label.Location = new System.Drawing.PointF(left, top);
-			label.Size = new System.Drawing.SizeF(width, 0.2F);
-			section.Controls.Add(label);
-			return label;
-		}
-
 		private void InitializeReport()
 		{
 			this.PageHeader = new DataDynamics.ActiveReports.PageHeader();
@@ -78,10 +68,10 @@ namespace FahrpruefungVerwaltung.reports
 			this.Detail.Height = 0.25F;
 			this.PageFooter.Height = 0.25F;
 
-			NeuesLabel(this.PageHeader, "Fragenprotokoll der theoretischen Fahrprüfung", 0F, 0F, 5F).Style = "font-size: 14pt; font-weight: bold;";
-			this.lblExemplar = NeuesLabel(this.PageHeader, string.Empty, 5F, 0F, 1.5F);
-			this.lblKandidat = NeuesLabel(this.PageHeader, string.Empty, 0F, 0.35F, 6.5F);
-			this.lblManipuliert = NeuesLabel(this.PageHeader, "Das Prüfungsergebnis wurde manipuliert!", 0F, 0.6F, 6.5F);
+			Rpt_Pruefungsergebnis.NeuesLabel(this.PageHeader, "Fragenprotokoll der theoretischen Fahrprüfung", 0F, 0F, 5F).Style = "font-size: 14pt; font-weight: bold;";
+			this.lblExemplar = Rpt_Pruefungsergebnis.NeuesLabel(this.PageHeader, string.Empty, 5F, 0F, 1.5F);
+			this.lblKandidat = Rpt_Pruefungsergebnis.NeuesLabel(this.PageHeader, string.Empty, 0F, 0.35F, 6.5F);
+			this.lblManipuliert = Rpt_Pruefungsergebnis.NeuesLabel(this.PageHeader, "Das Prüfungsergebnis wurde manipuliert!", 0F, 0.6F, 6.5F);
 			this.lblManipuliert.Style = "font-weight: bold; color: Red;";
 
 			// Column headings (last row of the page header) and the bound Detail boxes share their
@@ -90,7 +80,7 @@ namespace FahrpruefungVerwaltung.reports
 			string[] felder = { "Frage", "Klasse", "Antwort", "Loesung", "Punkte", "Dauer" };
 			for (int i = 0; i < titel.Length; i++)
 			{
-				NeuesLabel(this.PageHeader, titel[i], i * 1F, 0.95F, 1F).Style = "font-weight: bold;";
+				Rpt_Pruefungsergebnis.NeuesLabel(this.PageHeader, titel[i], i * 1F, 0.95F, 1F).Style = "font-weight: bold;";
 				DataDynamics.ActiveReports.TextBox feld = new DataDynamics.ActiveReports.TextBox();
 				feld.DataField = felder[i];
 				feld.Location = new System.Drawing.PointF(i * 1F, 0.02F);

@@ -65,7 +65,7 @@ namespace FahrpruefungVerwaltung.reports
 			this.DataSource = ergebnis;
 		}
 
-		private static DataDynamics.ActiveReports.Label NeuesLabel(Section section, string text, float left, float top, float width)
+		internal static DataDynamics.ActiveReports.Label NeuesLabel(Section section, string text, float left, float top, float width)
 		{
 			DataDynamics.ActiveReports.Label label = new DataDynamics.ActiveReports.Label();
 			label.Text = text;
