@@ -5,10 +5,11 @@
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
-# The program reads and writes dates the Austrian way (dd.MM.yyyy).
-export LANG=de_AT.UTF-8
 dotnet build -nologo -v q
 bash db/pg.sh
+# The program reads and writes dates the Austrian way (dd.MM.yyyy). Set after the database's start, since
+# initdb refuses a locale that the machine does not have.
+export LANG=de_AT.UTF-8
 cd bin/Debug/net48
 port=$(sed -n 's|.*FPV_WS_URI" value="http://[^:]*:\([0-9]*\).*|\1|p' FahrpruefungVerwaltung.exe.config)
 if ! (exec 3<>/dev/tcp/127.0.0.1/$port) 2>/dev/null; then

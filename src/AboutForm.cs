@@ -33,6 +33,20 @@ public sealed class AboutForm : Form
         ResumeLayout(false);
     }
 
+    /// <summary>
+    /// WaitFormService shows the window on a thread of its own and hides it from the main thread;
+    /// a change that comes from another thread is carried out on the window's own thread.
+    /// </summary>
+    protected override void SetVisibleCore(bool value)
+    {
+        if (InvokeRequired)
+        {
+            BeginInvoke(new MethodInvoker(delegate { SetVisibleCore(value); }));
+            return;
+        }
+        base.SetVisibleCore(value);
+    }
+
     public void SetStatus(string text)
     {
         lblStatus.Text = text;

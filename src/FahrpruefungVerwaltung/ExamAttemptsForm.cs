@@ -1845,7 +1845,6 @@ namespace FahrpruefungVerwaltung
             // 
             // bottomPanel
             // 
-            this.bottomPanel.AutoSize = true;
             this.bottomPanel.Controls.Add(this.searchButton);
             this.bottomPanel.Controls.Add(this.searchTextBox);
             this.bottomPanel.Controls.Add(this.searchLabel);

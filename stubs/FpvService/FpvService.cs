@@ -20,14 +20,14 @@ static class FpvService
     private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
     private static readonly XNamespace Ns = "http://www.gartelix.at/fpvservice";
     private static string connectionString;
-    private static string backupFolder;
+    private static string configPath;
     private static volatile bool updateRunning;
 
     private static void Main(string[] args)
     {
         XDocument config = XDocument.Load(args[0]);
         connectionString = config.Descendants("add").First(e => (string)e.Attribute("name") == "FPV").Attribute("connectionString").Value;
-        backupFolder = Path.Combine(Path.GetDirectoryName(Path.GetFullPath(args[0])), Setting(config, "BackupPathDB"));
+        configPath = Path.GetFullPath(args[0]);
         string url = Setting(config, "FPV_WS_URI");
         HttpListener listener = new HttpListener();
         listener.Prefixes.Add(url.Substring(0, url.LastIndexOf('/') + 1));
@@ -82,9 +82,13 @@ static class FpvService
         }
     }
 
-    /// <summary>Dumps the database as plain SQL into the backup folder and answers the file's name.</summary>
+    /// <summary>
+    /// Dumps the database as plain SQL into the backup folder and answers the file's name. The folder is read
+    /// from the program's configuration for each backup, since ClientSettingsForm may have changed it.
+    /// </summary>
     private static string GenerateBackup()
     {
+        string backupFolder = Path.Combine(Path.GetDirectoryName(configPath), Setting(XDocument.Load(configPath), "BackupPathDB"));
         NpgsqlConnectionStringBuilder db = new NpgsqlConnectionStringBuilder(connectionString);
         Directory.CreateDirectory(backupFolder);
         string name = db.Database + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".sql";

@@ -34,6 +34,13 @@ namespace FahrpruefungVerwaltung.Tests
             return widths;
         }
 
+        /// <summary>Processor time a process has used, in clock ticks (Mono's Process gives 0 for another process).</summary>
+        private static long ProcessorTicks(Process process)
+        {
+            string[] stat = File.ReadAllText("/proc/" + process.Id + "/stat").Split(' ');
+            return long.Parse(stat[13]) + long.Parse(stat[14]);
+        }
+
         [Fact]
         public void StartShowsTheMainWindowAndClosesTheWaitForm()
         {
@@ -50,6 +57,10 @@ namespace FahrpruefungVerwaltung.Tests
                     }
                     Assert.Equal("1016;", widths);
                     Assert.False(program.HasExited);
+                    // The wait form is hidden on its own thread, so the main thread idles in its message loop.
+                    long before = ProcessorTicks(program);
+                    Thread.Sleep(2000);
+                    Assert.True(ProcessorTicks(program) - before < 100);
                 }
                 finally
                 {
