@@ -21,9 +21,11 @@ namespace FahrpruefungVerwaltung
         /// <summary>
         /// Every attempt column with application and candidate, plus the names the lists read: ST_ANWESEND (the
         /// status), Sprache_ID, Klasse (the attempt's classes), Datum (theory: its classes, which the list
-        /// resolves to codes; practical: the appointment's day) and Von (the appointment's time).
+        /// resolves to codes; practical: the appointment's day), Von (the appointment's time), and for the register
+        /// exchange KlassenTheorie (the theory classes) and GebDat (the candidate's birth date).
         /// </summary>
         private const string AntrittAbfrage = "SELECT x.*, x.Kandidat_ID AS KandidatenID, x.Status AS ST_ANWESEND, x.SprachenID AS Sprache_ID, " +
+            "x.TheorieKlassen AS KlassenTheorie, x.Geburtsdatum AS GebDat, " +
             "CASE WHEN pt.typ = 'T' THEN x.TheorieKlassen ELSE x.PraxisKlassen END AS Klasse, " +
             "CASE WHEN pt.typ = 'T' THEN x.TheorieKlassen ELSE to_char(pt.datum, 'DD.MM.YYYY') END AS Datum, to_char(pt.datum, 'HH24:MI') AS Von " + AntrittVon;
 

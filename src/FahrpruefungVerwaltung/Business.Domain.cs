@@ -11,11 +11,11 @@ namespace FahrpruefungVerwaltung
     {
         /// <summary>
         /// The appointment with this id: every PRUEFUNGSTERMIN column, plus Nr and Pruefungsart
-        /// under the names the exchange code reads. No row when there is none.
+        /// under the names the exchange code reads (Pruefungsart "Theorie" or "Praxis"). No row when there is none.
         /// </summary>
         public DataSet getPruefungsterminWithID(int ptId)
         {
-            return ExecuteDataSet("SELECT p.*, p.NrProTag AS Nr, p.typ AS Pruefungsart FROM PRUEFUNGSTERMIN p WHERE p.PT_ID = @PT_ID",
+            return ExecuteDataSet("SELECT p.*, p.NrProTag AS Nr, CASE p.typ WHEN 'P' THEN 'Praxis' ELSE 'Theorie' END AS Pruefungsart FROM PRUEFUNGSTERMIN p WHERE p.PT_ID = @PT_ID",
                 new SqlParameter("@PT_ID", ptId));
         }
 

@@ -94,7 +94,9 @@ namespace FahrpruefungVerwaltung
                         abfrage.Fragen.FrageCollection.Add(frage);
                     }
                 }
-                pruefungsDaten = Archiv(new[] { EintragPruefung }, Encoding.UTF8.GetBytes(XMLTransport.getXMLStringForObject(abfrage)));
+                // Die Deklaration "utf-16" (die des Strings) wird zu "utf-8", der Kodierung der geschriebenen Bytes.
+                XMLValidationResult ergebnis = null;
+                pruefungsDaten = Archiv(new[] { EintragPruefung }, Encoding.UTF8.GetBytes(XMLTransport.getXMLStringForObject(abfrage, string.Empty, true, false, new XMLTransport.XmlStringReplacement("utf-16", "utf-8"), ref ergebnis)));
                 return true;
             }
             catch (Exception ex)

@@ -1225,7 +1225,7 @@ namespace FahrpruefungVerwaltung {
         }
         else if (this.standortData.Tables[0].Rows.Count == 1)
         {
-          this.comboBox_Standort.SelectedItem = this.standortData.Tables[0].Rows[0];
+          this.comboBox_Standort.SelectedIndex = 0;
         }
       }
 

@@ -3,10 +3,12 @@ using System.Configuration;
 using System.Data;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
+using System.Xml;
 using GARTELIXUtility.XML;
 using GARTELIXUtility.ZIP;
 using GARTELIX_V3_9.XML_FPV.FSOExamQuery;
@@ -85,9 +87,9 @@ namespace FahrpruefungVerwaltung.Tests
             Assert.False(fragen.ContainsKey(9003));
 
             // This installation's certificate, as certmgr puts it into the store, and its thumbprint in the settings.
-            string k = Path.Combine(Ordner, "k.pem"), c = Path.Combine(Ordner, "c.pem"), z = Path.Combine(Ordner, "z.pfx");
-            Run("openssl", "req -x509 -newkey rsa:2048 -nodes -subj /CN=FPV-Test -days 2 -keyout " + k + " -out " + c);
-            Run("openssl", "pkcs12 -export -inkey " + k + " -in " + c + " -out " + z + " -passout pass:x -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
+            // One fixed key pair (Medium.pem: key and certificate): certmgr drops the private key of some keys.
+            string c = Path.Combine(Path.GetDirectoryName(typeof(MediumTests).Assembly.Location), "Medium.pem"), z = Path.Combine(Ordner, "z.pfx");
+            Run("openssl", "pkcs12 -export -in " + c + " -out " + z + " -passout pass:x -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1");
             Run("certmgr", "-add -c -p x My " + z);
             KeyValueConfigurationElement thumbprint = ((Configuration)typeof(InstanceSettings).GetField("config", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).AppSettings.Settings["Cert_ThumbPrint"];
             thumbprint.Value = new X509Certificate2(c).Thumbprint;
@@ -95,6 +97,11 @@ namespace FahrpruefungVerwaltung.Tests
             {
                 string datei = Path.Combine(Ordner, StringLookup.gr(-613150997));
                 File.WriteAllBytes(datei, PruefungUtil.createZIPFileForExamQuery(pruefung, ExamUtilities.TableIndexName));
+                // A reader that goes by the XML declaration reads the exam file's bytes.
+                using (ZipArchive zip = ZipFile.OpenRead(datei))
+                {
+                    new XmlDocument().Load(zip.GetEntry(StringLookup.gr(-613151101)).Open());
+                }
                 using (DriveBrowserForm browser = new DriveBrowserForm())
                 {
                     typeof(DriveBrowserForm).GetMethod("ReadExamFile", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(browser, new object[] { new FileInfo(datei) });
