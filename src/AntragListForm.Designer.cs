@@ -181,7 +181,7 @@ sealed partial class AntragListForm
         // 
         this.mbrGebDatumFilter.Anchor = System.Windows.Forms.AnchorStyles.Left;
         this.mbrGebDatumFilter.Location = new System.Drawing.Point(206, 4);
-        this.mbrGebDatumFilter.Mask = "99.99.9999";
+        this.mbrGebDatumFilter.Mask = "99\\.99\\.9999";
         this.mbrGebDatumFilter.Name = "mbrGebDatumFilter";
         this.mbrGebDatumFilter.Size = new System.Drawing.Size(63, 20);
         this.mbrGebDatumFilter.TabIndex = 1;

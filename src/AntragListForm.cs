@@ -65,8 +65,8 @@ public sealed partial class AntragListForm : Form
         // and the picker button before the first load.
         cbfpvSelect.SelectedIndex = 2;
 
-        // The default date filter is 60 days before today, formatted to match the "99.99.9999"
-        // mask.
+        // The default date filter is 60 days before today, formatted to match the "99\\.99\\.9999"
+        // mask (literal dots).
         try { mbrGebDatumFilter.Text = DateTime.Now.Subtract(new TimeSpan(60, 0, 0, 0)).ToString("dd.MM.yyyy"); }
         catch { }
     }
@@ -336,15 +336,8 @@ public sealed partial class AntragListForm : Form
 
     private void mstbVorname_Leave(object sender, EventArgs e)
     {
-        if (String.IsNullOrEmpty(mstbVorname.Text))
-        {
-            errorProvider.SetError(mstbVorname, String.Empty);
-            return;
-        }
-        int value;
-        // A non-empty first-name field must parse as an int. Otherwise the error set here makes
-        // btnFilter_Click skip the reload.
-        errorProvider.SetError(mstbVorname, int.TryParse(mstbVorname.Text, out value) ? String.Empty : "Bitte eine gültige Zahl eingeben.");
+        // The first name is text (a LIKE filter): any entry is valid.
+        errorProvider.SetError(mstbVorname, String.Empty);
     }
 
     private void mstbVorname_KeyDown(object sender, KeyEventArgs e)
@@ -602,9 +595,9 @@ public sealed partial class AntragListForm : Form
             antragXML.Person.GebName = antrag.Kandidat.GebName;
             antragXML.Person.NameVorher = antrag.Kandidat.NameVorher;
             antragXML.Person.Staatsbuergerschaft = antrag.Kandidat.Staatsbuergerschaft;
-            // The stored value is upper-cased before Enum.Parse. A value that matches no
-            // Geschlecht member throws and ends the mapping early.
-            if (!string.IsNullOrEmpty(antrag.Kandidat.Geschlecht)) antragXML.Person.Geschlecht = (GARTELIX_V3_8.XML_FPV.FSOFSRExchange.Geschlecht)System.Enum.Parse(typeof(GARTELIX_V3_8.XML_FPV.FSOFSRExchange.Geschlecht), antrag.Kandidat.Geschlecht.ToUpper());
+            // The stored value is upper-cased and parsed without regard to case. A value that
+            // matches no Geschlecht member throws and ends the mapping early.
+            if (!string.IsNullOrEmpty(antrag.Kandidat.Geschlecht)) antragXML.Person.Geschlecht = (GARTELIX_V3_8.XML_FPV.FSOFSRExchange.Geschlecht)System.Enum.Parse(typeof(GARTELIX_V3_8.XML_FPV.FSOFSRExchange.Geschlecht), antrag.Kandidat.Geschlecht.ToUpper(), true);
             antragXML.Person.Akadpre = antrag.Kandidat.AkadPred;
             antragXML.Person.Akadpost = antrag.Kandidat.AkadPost;
             antragXML.Person.AdrStaat = antrag.Kandidat.Staat;

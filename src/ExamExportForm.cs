@@ -251,7 +251,9 @@ public sealed class ExamExportForm : Form {
             {
                 System.String schemaFile = InstanceSettings.XSDPath + "\\" + "FSOPErgebnis.xsd"; ;
                 GARTELIXUtility.XML.XMLValidationResult validationResult = null;
-                System.String xml = XMLTransport.getXMLStringForObject(examResults, schemaFile, false, false, ref validationResult);
+                // The declaration's "utf-16" is replaced by "utf-8" so that it matches the UTF8
+                // encoding used by WriteAllText below.
+                System.String xml = XMLTransport.getXMLStringForObject(examResults, schemaFile, false, false, new XMLTransport.XmlStringReplacement("utf-16", "utf-8"), ref validationResult);
 
                 if (PruefungUtil.CheckValidationResult(validationResult, false) == false)
                 {
@@ -492,7 +494,8 @@ public sealed class ExamExportForm : Form {
                         }
                         else
                         {
-                            File.WriteAllText(exportFile, xml, System.Text.Encoding.UTF8);
+                            // The declaration says "utf-8", the encoding written here.
+                            File.WriteAllText(exportFile, xml.Replace("utf-16", "utf-8"), System.Text.Encoding.UTF8);
                         }
 
                     }

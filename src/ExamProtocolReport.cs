@@ -102,7 +102,7 @@ public sealed class ExamProtocolReport : DataDynamics.ActiveReports.ActiveReport
 			if(addWdhName)
 				lblDaten.Text = lblDaten.Text.Insert(0, "Wiederholung: ");
 
-			lblDa.Text = string.Format("Beginn: {0} Prüfungsdauer: {1} Minuten Pruefstelle-Nr: {2}", aPT.Beginn.ToString("dd.MM.yyyy HH:mm"), getpruefung_theorie_AllFuromPruefstelleResult.Tables[0].Rows[0]["Kurzzeichen"], getpruefung_theorie_AllFuromPruefstelleResult.Tables[0].Rows[0]["Pruefstellennummer"]);
+			lblDa.Text = string.Format("Beginn: {0} Prüfungsdauer: {1} Minuten Pruefstelle-Nr: {2}", aPT.Beginn.ToString("dd.MM.yyyy HH:mm"), DauerInMin, getpruefung_theorie_AllFuromPruefstelleResult.Tables[0].Rows[0]["Pruefstellennummer"]);
 			string sDauerSek;
 			
 			string sLabel = "Kandidat:  {0}, {1}, {2}";

@@ -344,7 +344,7 @@ namespace FahrpruefungVerwaltung
             try
             {
                 ExamProtocolReport protocolReport = new ExamProtocolReport();
-                protocolReport.BuildReport(pruefungTheorie, _classes, copy, examResultManipulated);
+                protocolReport.BuildReport(pruefungTheorie, _classes, false, false);
                 try
                 {
                     // Same pattern as the result report: pages go into the combined report, and on

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -65,15 +66,30 @@ namespace FahrpruefungVerwaltung.Tests
             return form;
         }
 
+        /// <summary>Under the Austrian culture, as the program runs: the surname search, then the first-name search as the user types and filters.</summary>
         [Fact]
-        public void TheSurnameSearchListsOnlyTheMatchingApplication()
+        public void TheNameSearchesListOnlyTheMatchingApplication()
         {
-            NeuerAntrag("Suchtest-Huber", "S-1");
-            NeuerAntrag("Suchtest-Maier", "S-2");
-            ListView liste = Feld<ListView>(Liste("suchtest-hu"), "lvAntragsListe");
-            Assert.Single(liste.Items);
-            Assert.Equal("Suchtest-Huber, Eva", liste.Items[0].Text);
-            Assert.Equal("S-1", liste.Items[0].SubItems[3].Text);
+            CultureInfo vorher = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-AT");
+            try
+            {
+                NeuerAntrag("Suchtest-Huber", "S-1");
+                NeuerAntrag("Suchtest-Maier", "S-2");
+                Business.ExecuteNonQuery("UPDATE PERSONENSTAMMDATEN SET Vorname = 'Suchvorname' WHERE Nachname = 'Suchtest-Maier'");
+                AntragListForm form = Liste("suchtest-hu");
+                ListView liste = Feld<ListView>(form, "lvAntragsListe");
+                Assert.Equal(new[] { "Suchtest-Huber, Eva", "S-1" }, new[] { liste.Items.Cast<ListViewItem>().Single().Text, liste.Items[0].SubItems[3].Text });
+                Feld<ComboBox>(form, "cbfpvSelect").SelectedIndex = 1;
+                Feld<TextBox>(form, "mstbVorname").Text = "Suchvorname";
+                Aufruf(form, "mstbVorname_Leave", null, EventArgs.Empty);
+                Aufruf(form, "btnFilter_Click", null, EventArgs.Empty);
+                Assert.Equal("Suchtest-Maier, Suchvorname", liste.Items.Cast<ListViewItem>().Single().Text);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = vorher;
+            }
         }
 
         [Fact]
@@ -123,14 +139,18 @@ namespace FahrpruefungVerwaltung.Tests
         {
             Directory.CreateDirectory(InstanceSettings.ImpexDirectory);
             NeuerAntrag("Exporttest", "E-1");
+            Business.ExecuteNonQuery("UPDATE PERSONENSTAMMDATEN SET Geschlecht = 'weiblich' WHERE Nachname = 'Exporttest'");
             AntragListForm form = Liste("Exporttest");
+            string datei = Path.Combine(InstanceSettings.ImpexDirectory, "FPVExport_E-1.xml");
+            File.Delete(datei);
             Assert.True(form.ExportApplicationXml((Antrag)Feld<ListView>(form, "lvAntragsListe").Items[0].Tag));
-            string xml = File.ReadAllText(Path.Combine(InstanceSettings.ImpexDirectory, "FPVExport_E-1.xml"));
+            string xml = File.ReadAllText(datei);
             Assert.StartsWith("\uFEFF<?xml version=\"1.0\" encoding=\"utf-8\"?><Antrag ", xml);
             Assert.Contains("Nummer=\"E-1\" Art=\"Erteilung\"", xml);
             Assert.Contains("Klassen=\"B, C\"", xml);
             Assert.Contains("<Antragsteller VorName=\"Eva\" NachName=\"Exporttest\"", xml);
             Assert.Contains("GebDat=\"1990-04-12T00:00:00\"", xml);
+            Assert.Contains("Geschlecht=\"weiblich\"", xml);
             Assert.Contains("Plz=\"8010\"", xml);
         }
 

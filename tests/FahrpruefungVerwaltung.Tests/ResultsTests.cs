@@ -1,8 +1,10 @@
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using DataDynamics.ActiveReports;
 using Xunit;
 
 namespace FahrpruefungVerwaltung.Tests
@@ -93,10 +95,37 @@ INSERT INTO PRUEFUNGSFRAGE (PTheorie_ID, Fragen_ID, Klassen_ID, Antwort1, Antwor
             Assert.Equal("9101 GW richtig 5|9102 GW richtig 0|9103 B falsch 5|", Texte(xml, "//Detailergebnis", "FrageNr", "Klasse", "Antwort1", "Punkte"));
         }
 
+        /// <summary>
+        /// The result window, as ExamAppointmentsForm opens it for exam 9101, prints the protocol as a copy: the
+        /// protocol's own heading, and the allowed duration (model 40 minutes, 20 more for the language helper).
+        /// </summary>
+        [Fact]
+        public void TheProtocolCopyHasItsHeadingAndTheExamsDuration()
+        {
+            Seed();
+            Business.ExecuteNonQuery("DELETE FROM PRUEFSTELLE; INSERT INTO PRUEFSTELLE (Kurzzeichen, Pruefstellennummer) VALUES ('PS-G1', 4711)");
+            using (ExamAppointmentsForm termine = new ExamAppointmentsForm())
+            {
+                termine.LoadAppointments();
+                ListViewItem eintrag = ((ListView)typeof(ExamAppointmentsForm).GetField("listAppointments", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(termine)).Items[0];
+                using (TheoryExamResultForm ergebnis = new TheoryExamResultForm(eintrag) { Tag = eintrag.Tag })
+                {
+                    ergebnis.Show();
+                    ActiveReport3 gesamt = new ActiveReport3();
+                    typeof(TheoryExamResultForm).GetMethod("PrintProtocolReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ergebnis, new object[] { false, true, gesamt });
+                    string text = string.Join("\n", gesamt.Document.Pages.SelectMany(p => p.Lines));
+                    Assert.Contains("Verfassung praktische Fahrprüfung", text);
+                    Assert.DoesNotContain("nicht zugelassene", text);
+                    Assert.Contains("Prüfungsdauer: 60 Minuten Pruefstelle-Nr: 4711", text);
+                }
+            }
+        }
+
         private static XmlDocument Lesen(string datei)
         {
             XmlDocument xml = new XmlDocument();
-            xml.LoadXml(File.ReadAllText(Path.Combine(InstanceSettings.ImpexDirectory, datei)));
+            // Read as a file, so the reader goes by the XML declaration.
+            xml.Load(Path.Combine(InstanceSettings.ImpexDirectory, datei));
             return xml;
         }
 
