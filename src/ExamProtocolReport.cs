@@ -117,7 +117,7 @@ public sealed class ExamProtocolReport : DataDynamics.ActiveReports.ActiveReport
 
 			// Hours are folded into minutes, e.g. 1:05:30 prints as "65 Min. 30".
 			lblDauer.Text = "Prüfungsdauer: "+((dauerWirklich.Hour*60) + dauerWirklich.Minute)+" Min. "+sDauerSek;
-			label14.Text += " " + klassenText.Trim(new char[]{','});
+			label14.Text += " " + klassenText.Trim(new char[]{',', ' '});
 
 			label11.Text = string.Format(sLabel,vorname, strasse, ort);
 			CreateKlassenAndLine();

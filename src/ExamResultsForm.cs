@@ -239,7 +239,7 @@ public sealed class ExamResultsForm : Form
         try
         {
             ExamProtocolReport rptRtf = new ExamProtocolReport();
-            rptRtf.BuildReport(this.mUserPruefungTheorie, this.mKlassen, iAddKlasseC, false);
+            rptRtf.BuildReport(this.mUserPruefungTheorie, this.mKlassen, false, false);
             try
             {
                 if (total != null)

@@ -24,7 +24,7 @@ namespace FahrpruefungVerwaltung.Tests
             if (seeded)
                 return;
             Business.ExecuteNonQuery(@"INSERT INTO SPRACHEN (ID, Version, Kuerzel, Bezeichnung) VALUES (9101, 1, 'D', 'Deutsch');
-INSERT INTO PRUEFUNGSMODELL (ID, Version, Kurzzeichen, Gesamtzeit, Gueltig_Von) VALUES (9101, 1, 'B', 40, '2000-01-01');
+INSERT INTO PRUEFUNGSMODELL (ID, Version, Kurzzeichen, KlassenText, Gesamtzeit, Gueltig_Von) VALUES (9101, 1, 'B', 'GW B', 40, '2000-01-01');
 INSERT INTO KLASSEN (ID, Version, Kurzzeichen) VALUES (9101, 1, 'GW'), (9102, 1, 'B');
 INSERT INTO PM_KLASSE (PM_ID, PM_Version, Klassen_ID, Limitwert) VALUES (9101, 1, 9101, 80), (9101, 1, 9102, 80);
 INSERT INTO SCHWIERIGKEITSKLASSEN (ID, Version, Kurzzeichen, BewertHaupt) VALUES (9101, 1, 'L', 2), (9102, 1, 'S', 5);
@@ -97,28 +97,58 @@ INSERT INTO PRUEFUNGSFRAGE (PTheorie_ID, Fragen_ID, Klassen_ID, Antwort1, Antwor
 
         /// <summary>
         /// The result window, as ExamAppointmentsForm opens it for exam 9101, prints the protocol as a copy: the
-        /// protocol's own heading, and the allowed duration (model 40 minutes, 20 more for the language helper).
+        /// protocol's own heading, the allowed duration (model 40 minutes, 20 more for the language helper) and
+        /// the model's classes.
         /// </summary>
         [Fact]
         public void TheProtocolCopyHasItsHeadingAndTheExamsDuration()
+        {
+            ListViewItem eintrag = Termin();
+            using (TheoryExamResultForm ergebnis = new TheoryExamResultForm(eintrag) { Tag = eintrag.Tag })
+            {
+                ergebnis.Show();
+                ActiveReport3 gesamt = new ActiveReport3();
+                typeof(TheoryExamResultForm).GetMethod("PrintProtocolReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ergebnis, new object[] { false, true, gesamt });
+                string text = Zeilen(gesamt);
+                Assert.Contains("Verfassung praktische Fahrprüfung\n", text);
+                Assert.Contains("Prüfungsdauer: 60 Minuten Pruefstelle-Nr: 4711", text);
+                Assert.Contains("gesamt: GW B\t", text);
+            }
+        }
+
+        /// <summary>
+        /// The print dialog of ExamAppointmentsForm prints a user's copies (the copy flag on) with the protocol
+        /// headed as in the result window.
+        /// </summary>
+        [Fact]
+        public void TheResultsDialogPrintsTheProtocolWithItsOwnHeading()
+        {
+            Pruefung_Theorie pruefung = (Pruefung_Theorie)Termin().Tag;
+            ArrayList klassen = null;
+            PruefungUtil.LoadKlassen(pruefung.PTheorie_ID, pruefung.Theorie_Module, pruefung.PruefungsTermin.Datum, ref klassen);
+            using (ExamResultsForm druck = new ExamResultsForm(pruefung, klassen, false))
+            {
+                ActiveReport3 gesamt = new ActiveReport3();
+                typeof(ExamResultsForm).GetMethod("SetDataRptRTF", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(druck, new object[] { true, true, gesamt });
+                Assert.Contains("Verfassung praktische Fahrprüfung\n", Zeilen(gesamt));
+            }
+        }
+
+        /// <summary>Exam 9101's row in ExamAppointmentsForm, with the test centre 4711.</summary>
+        private static ListViewItem Termin()
         {
             Seed();
             Business.ExecuteNonQuery("DELETE FROM PRUEFSTELLE; INSERT INTO PRUEFSTELLE (Kurzzeichen, Pruefstellennummer) VALUES ('PS-G1', 4711)");
             using (ExamAppointmentsForm termine = new ExamAppointmentsForm())
             {
                 termine.LoadAppointments();
-                ListViewItem eintrag = ((ListView)typeof(ExamAppointmentsForm).GetField("listAppointments", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(termine)).Items[0];
-                using (TheoryExamResultForm ergebnis = new TheoryExamResultForm(eintrag) { Tag = eintrag.Tag })
-                {
-                    ergebnis.Show();
-                    ActiveReport3 gesamt = new ActiveReport3();
-                    typeof(TheoryExamResultForm).GetMethod("PrintProtocolReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ergebnis, new object[] { false, true, gesamt });
-                    string text = string.Join("\n", gesamt.Document.Pages.SelectMany(p => p.Lines));
-                    Assert.Contains("Verfassung praktische Fahrprüfung", text);
-                    Assert.DoesNotContain("nicht zugelassene", text);
-                    Assert.Contains("Prüfungsdauer: 60 Minuten Pruefstelle-Nr: 4711", text);
-                }
+                return ((ListView)typeof(ExamAppointmentsForm).GetField("listAppointments", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(termine)).Items[0];
             }
+        }
+
+        private static string Zeilen(ActiveReport3 bericht)
+        {
+            return string.Join("\n", bericht.Document.Pages.SelectMany(p => p.Lines)) + "\n";
         }
 
         private static XmlDocument Lesen(string datei)
