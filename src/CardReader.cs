@@ -73,7 +73,12 @@ public abstract class CardReader
                 form.Cursor = Cursors.Default;
             }
         }
-        // A failed login keeps the reader name and last error but returns empty identity fields.
+        // A failed login keeps the reader name and last error but returns empty identity fields;
+        // without a card object every field is empty.
+        if (card == null)
+        {
+            return new ItemInfo(false, string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 0);
+        }
         return new ItemInfo(false, card.CardId, string.Empty, string.Empty, string.Empty, card.NameOfCardReader, card.LastError);
     }
 
