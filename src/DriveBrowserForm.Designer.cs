@@ -125,6 +125,7 @@ public sealed class DriveBrowserForm : System.Windows.Forms.Form
 		InitializeComponent();
 		DriveBrowserForm.selectedDrive = drive;
 		clearDriveButton.Visible = showClearButton;
+		clearDriveButton.Enabled = showClearButton;
 		selectDriveButton.Visible = false;
 		refreshButton.Enabled = true;
 		LoadDriveContent();
