@@ -135,7 +135,7 @@ public sealed class DrivingTestForm : Form
 
 	private void btnOK_Click(object sender, EventArgs e)
 	{
-		if (PrinterSettings.InstalledPrinters.Count <= 0 && !rbPrinter.Checked)
+		if (PrinterSettings.InstalledPrinters.Count <= 0 && rbPrinter.Checked)
 		{
 			MessageBox.Show(StringLookup.gr(-613068109), StringLookup.gr(-613068253), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			return;
@@ -194,7 +194,7 @@ public sealed class DrivingTestForm : Form
 								selections.Add(StringLookup.gr(-613067543), dateTimePicker.Text);
 								continue;
 							}
-							ComboBox comboBox = (ComboBox)control.Controls[StringLookup.gr(-613067636) + control2.Tag.ToString()];
+							ComboBox comboBox = (ComboBox)control.Controls[StringLookup.gr(-613067636) + control2.Tag.ToString()] ?? FindComboBoxByTag(control, control2.Tag);
 							if (control2.Tag.ToString().Equals(StringLookup.gr(-613147959)))
 							{
 								selections.Add(StringLookup.gr(-613067588), comboBox.Text);
@@ -239,6 +239,10 @@ public sealed class DrivingTestForm : Form
 					}
 				}
 			}
+			else
+			{
+				return;
+			}
 			if (rbPrinter.Checked)
 			{
 				selections.Add(StringLookup.gr(-613091656), StringLookup.gr(-613067308));
@@ -253,6 +257,18 @@ public sealed class DrivingTestForm : Form
 			}
 			base.DialogResult = DialogResult.OK;
 		}
+	}
+
+	private ComboBox FindComboBoxByTag(Control parent, object tag)
+	{
+		foreach (Control child in parent.Controls)
+		{
+			if (child is ComboBox && child.Tag != null && child.Tag.Equals(tag))
+			{
+				return (ComboBox)child;
+			}
+		}
+		return null;
 	}
 
 	private void chkPruefungszeit_CheckedChanged(object sender, EventArgs e)

@@ -47,5 +47,25 @@ namespace FahrpruefungVerwaltung.Tests
             Assert.Contains("7502\t0\t3\tÜberholen\t1", lines);
             Assert.DoesNotContain(lines, l => l.Contains("Tarnung"));
         }
+
+        /// <summary>The pool printout's filter form hands on a ticked language filter (here with no printer, as a PDF).</summary>
+        [Fact]
+        public void ATickedLanguageFilterIsHandedOn()
+        {
+            // A refusal shows a message, which the timer closes.
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.Close(); };
+            timer.Start();
+            using (DrivingTestForm form = new DrivingTestForm("Ziviler Fragenpool"))
+            {
+                form.Show();
+                ((RadioButton)form.Controls.Find("rbPDF", true)[0]).Checked = true;
+                ((CheckBox)form.Controls.Find("chkLanguage", true)[0]).Checked = true;
+                ((Button)form.Controls.Find("btnOK", true)[0]).PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(form.GetSelections().ContainsKey("Sprache"));
+            }
+            timer.Stop();
+        }
     }
 }
