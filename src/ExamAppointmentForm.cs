@@ -52,6 +52,7 @@ using Infragistics.Win.UltraWinGrid;
 			// Erforderlich für die Windows Form-Designerunterstützung
 			//
             initializeComponents();
+            this.FormClosed += new FormClosedEventHandler(this.examAppointmentForm_FormClosed);
             fillComboWithPLZ();
 
             try
@@ -311,9 +312,14 @@ using Infragistics.Win.UltraWinGrid;
         /// </summary>
         private bool formValuesValid()
         {
-            // Checks on leaving a field set the errors that are read here. Street and postal code
-            // are checked again directly, because an untouched field would carry no error yet.
+            // Checks on leaving a field set the errors that are read here. Time, street and postal
+            // code are checked again directly, because an untouched field would carry no error yet.
             bool valid = true;
+            if (!txtUhrzeit.MaskCompleted)
+            {
+                errorProvider1.SetError(txtUhrzeit, "Bitte geben Sie die Uhrzeit ein.");
+                valid = false;
+            }
             if (!string.IsNullOrEmpty(errorProvider1.GetError(txtUhrzeit)))
             {
                 valid = false;
@@ -348,6 +354,11 @@ using Infragistics.Win.UltraWinGrid;
         {
             TableLocking.freeDataRowLock("PruefungsTermin", pt_id);
             Close();
+        }
+
+        private void examAppointmentForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            TableLocking.freeDataRowLock("PruefungsTermin", pt_id);
         }
 
         /// <summary>
@@ -390,6 +401,7 @@ using Infragistics.Win.UltraWinGrid;
                     {
                         //DS_locked
                         selectedItemIndex--;
+                        pt_id = ((Pruefungstermin)(list.Items[selectedItemIndex].Tag)).PT_ID;
                         ExamUtilities.ShowLockResult(lockResult);
                     }
                     
@@ -418,9 +430,8 @@ using Infragistics.Win.UltraWinGrid;
                 // The date comes from the picker text and the time from the "00:00" mask. For
                 // "09:30", 9 hours and then 30 minutes are added to midnight of the chosen day.
                 datum = DateTime.Parse(dtpDatum.Text).Date;
-                // There is no second check of the time text here. formValuesValid only reads an
-                // error that TypeValidationCompleted set before, so an unchecked mask may still
-                // reach double.Parse.
+                // There is no second check of the time text here. formValuesValid already
+                // makes sure the mask is complete before double.Parse is reached.
                 double dStunde = (double.Parse(txtUhrzeit.Text.Substring(0, txtUhrzeit.Text.IndexOf(":"))));
                 double dMinute = (double.Parse(txtUhrzeit.Text.Substring(txtUhrzeit.Text.IndexOf(":") + 1)));
                 datum = datum.AddHours(dStunde);
@@ -662,6 +673,7 @@ using Infragistics.Win.UltraWinGrid;
                     {
                         //DS_locked
                         selectedItemIndex++;
+                        pt_id = ((Pruefungstermin)(list.Items[selectedItemIndex].Tag)).PT_ID;
                         ExamUtilities.ShowLockResult(lockResult);
                     }
 

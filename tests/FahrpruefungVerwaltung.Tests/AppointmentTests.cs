@@ -41,17 +41,28 @@ namespace FahrpruefungVerwaltung.Tests
         {
             Business.ExecuteNonQuery("DELETE FROM PRUEFUNG_THEORIE; DELETE FROM PRUEFUNGSTERMIN");
             DateTime tag = DateTime.Today.AddDays(5);
-            ExamAppointmentForm form = new ExamAppointmentForm();
-            form.SetMode("neuEintrag");
-            form.Show();
-            Find<DateTimePicker>(form, "dtpDatum").Value = tag;
-            Find<MaskedTextBox>(form, "txtUhrzeit").Text = "09:30";
-            Find<TextBox>(form, "txtTerminnummer").Text = "2";
-            Find<TextBox>(form, "txtStrasse").Text = "Ring 3";
-            Find<Control>(form, "plzCombo").Text = "1010";
-            Find<TextBox>(form, "txtOrt").Text = "Wien";
-            Find<RadioButton>(form, "rbPraktisch").Checked = true;
-            Find<Button>(form, "btnUebernehmen").PerformClick();
+            ExamAppointmentForm form = null;
+            foreach (string uhrzeit in new[] { "", "09:30" })
+            {
+                // Without a time the form stays open and saves nothing.
+                if (form != null)
+                {
+                    Assert.False(form.IsDisposed);
+                    Assert.Empty(Termine());
+                    form.Close();
+                }
+                form = new ExamAppointmentForm();
+                form.SetMode("neuEintrag");
+                form.Show();
+                Find<DateTimePicker>(form, "dtpDatum").Value = tag;
+                Find<MaskedTextBox>(form, "txtUhrzeit").Text = uhrzeit;
+                Find<TextBox>(form, "txtTerminnummer").Text = "2";
+                Find<TextBox>(form, "txtStrasse").Text = "Ring 3";
+                Find<Control>(form, "plzCombo").Text = "1010";
+                Find<TextBox>(form, "txtOrt").Text = "Wien";
+                Find<RadioButton>(form, "rbPraktisch").Checked = true;
+                Find<Button>(form, "btnUebernehmen").PerformClick();
+            }
 
             Assert.True(form.IsDisposed);
             DataRow row = Termine().Cast<DataRow>().Single();
