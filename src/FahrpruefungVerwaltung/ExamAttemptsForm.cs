@@ -924,9 +924,14 @@ namespace FahrpruefungVerwaltung
                     this.Cursor = Cursors.WaitCursor;
 
                     examData = null;
-                    // The FSR assignment and the activation are stored right after the build,
-                    // before examData is checked. They are kept even if a later step throws.
+                    // The FSR assignment and the activation are stored only once the build has
+                    // produced examData. They are kept even if a later step throws.
                     this.CreateExam(attempt, out examData);
+
+                    if (examData == null || examData.Length == 0)
+                    {
+                        throw new Exception(StringLookup.gr(-613150836));
+                    }
 
                     // The "Pruefung zugeordnet" marker is prepended only once. GetStatusRange
                     // looks for it with IndexOf.
@@ -1438,12 +1443,13 @@ namespace FahrpruefungVerwaltung
                                 // written to the exchange directory.
                                 business.UpdateAntragByAntragsnummer(proofData.Nummer, DateTime.Now.ToUniversalTime(), proofXml);
 
-                                if (saveToDirectory)
+                                if (saveToDirectory && InstanceSettings.ImpexDirectory.Length > 0)
                                 {
                                     // Special characters are restored only in the file copy. The
                                     // database keeps the serialized form with the replacement
                                     // applied.
                                     ExamUtilities.RestoreSpecialChars(ref proofXml);
+                                    Directory.CreateDirectory(InstanceSettings.ImpexDirectory);
                                     File.WriteAllText(Path.Combine(InstanceSettings.ImpexDirectory, fileName), proofXml, Encoding.UTF8);
                                 }
                             }
