@@ -163,7 +163,8 @@ namespace FahrpruefungVerwaltung {
       }
 
       // Runs synchronously. returnCode is set only when a PruefListe response with child nodes is
-      // read; otherwise it still holds the value from an earlier call.
+      // read; otherwise it stays empty.
+      returnCode = string.Empty;
       doBMVITXMLTransfer();
       m_standortId = string.Empty;
       return returnCode;
@@ -586,9 +587,10 @@ namespace FahrpruefungVerwaltung {
                   }
                 }
 
-                if (exportEnabled)
+                if (exportEnabled && InstanceSettings.ImpexDirectory.Length > 0)
                 {
                   #region create confirmation-file
+                  Directory.CreateDirectory(InstanceSettings.ImpexDirectory);
                   string szenfofilename = string.Empty;                  
                   // One confirmation file per application number. The name is checked by
                   // getExportFilePath before writing, and a file with the same name is
