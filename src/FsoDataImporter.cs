@@ -100,6 +100,7 @@ public static partial class FsoDataImporter
                     // The stored number is the last one already imported, so the query starts one
                     // past it. For example, a stored 120 means the request asks from 121.
                     _seriennummer_min++;
+                    _queryAll = false;
                 }
                 else
                 {
@@ -332,6 +333,11 @@ public static partial class FsoDataImporter
 
                     _fpvBusiness.updateSeriennummer(_seriennummer_max, connection, tx);
                 }
+                else
+                {
+                    // A user list without users counts as no further user data.
+                    filename_Benutzerabfrage_online = null;
+                }
 
                 // tx is cleared after the commit, so the catch block never calls Rollback on a
                 // transaction that has already been committed.
@@ -417,7 +423,6 @@ public static partial class FsoDataImporter
         // Add calls must match the order the insert method expects. The same applies to every
         // process method below.
         ArrayList businesslist = new ArrayList();
-        ulong sn = _seriennummer_min;
 
         foreach (tFSSprache item in exportobject.Sprachen.SpracheCollection)
         {
@@ -432,9 +437,9 @@ public static partial class FsoDataImporter
                 businesslist.Add(item.AKTIV);
 
                 business.insertSprachen(businesslist, connection, tx);
-                if (sn < item.IDSER.SN)
+                if (_seriennummer_max < item.IDSER.SN)
                 {
-                    sn = item.IDSER.SN;
+                    _seriennummer_max = item.IDSER.SN;
                 }
             }
         }
