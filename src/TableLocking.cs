@@ -91,8 +91,8 @@ public sealed class LockedRecordsDialog : Form
             try
             {
                 // The signature state, certificate ID, HSM flag, PIN, path and the Thales numbers
-                // are all cleared. Any failure is swallowed, so a partial reset can stay
-                // unreported.
+                // are all cleared. Any failure is reported to the user, since the reset may then
+                // be incomplete.
                 InstanceSettings.InternalBusiness.UpdateSystemparameterByName(GlobalStatics.SYSPARAM_KEY_PRV.FPV_NebenstellenSupervisingPersonSignatureState, GlobalStatics.SYSPARAM_TEILSYSTEME.None, string.Empty);
                 InstanceSettings.InternalBusiness.UpdateSystemparameterByName(GlobalStatics.SYSPARAM_KEY_PRV.FPV_ZertifikatsID, GlobalStatics.SYSPARAM_TEILSYSTEME.None, string.Empty);
                 InstanceSettings.InternalBusiness.UpdateSystemparameterByName(GlobalStatics.SYSPARAM_KEY_PRV.FPV_UseHSM, GlobalStatics.SYSPARAM_TEILSYSTEME.None, false.ToString());
@@ -101,7 +101,10 @@ public sealed class LockedRecordsDialog : Form
                 InstanceSettings.InternalBusiness.UpdateSystemparameterByName(GlobalStatics.SYSPARAM_KEY_PRV.FPV_SignaturverfahrenThalesNrEin, GlobalStatics.SYSPARAM_TEILSYSTEME.None, string.Empty);
                 InstanceSettings.InternalBusiness.UpdateSystemparameterByName(GlobalStatics.SYSPARAM_KEY_PRV.FPV_SignaturverfahrenThalesNrOut, GlobalStatics.SYSPARAM_TEILSYSTEME.None, string.Empty);
             }
-            catch { }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, FreeDevelopmentParamsCreator.refresh_text_2, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         } 
     }
 
