@@ -83,6 +83,16 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 		this.Close();
 	}
 
+	/// <summary>
+	/// Closing by the title bar or Escape also releases the lock of the record shown.
+	/// </summary>
+	protected override void OnFormClosed(FormClosedEventArgs e)
+	{
+		base.OnFormClosed(e);
+		Pruefung_Theorie myPruefungTheorie = (Pruefung_Theorie)this.slvic[this.dialoglistenzaehler].Tag;
+		TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+	}
+
 	private void button_uebernehmen_Click(object sender, System.EventArgs e)
 	{
 		Pruefung_Theorie myPruefungTheorie = null;
