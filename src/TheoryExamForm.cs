@@ -102,6 +102,7 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
     private Boolean isCopyAction;
     private Int32 intChangedPruefTheoID;
     private Boolean isA_Theo;
+    private Boolean isAntrittGeladen;
     private System.Collections.ArrayList arlChangedPruefungTheorie = new System.Collections.ArrayList();
     private DateTime dTermin = DateTime.Now;
     private Business oBusiness = new Business();
@@ -250,7 +251,7 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
                     gefunden = this.Controls.Find(PREFIX_KLASSEN_LINK + klasse.Trim(), true);
                     if (gefunden != null && gefunden.Length != 0 && gefunden[0] is LinkLabel && ((LinkLabel)gefunden[0]).Visible)
                     {
-                        if (this.isA_Theo && !(klasse == KLASSE_A1))
+                        if (this.isA_Theo && !(klasse.Trim() == KLASSE_A1))
                         {
                             ((LinkLabel)gefunden[0]).Tag = LINKLABELFIX;
                             ((LinkLabel)gefunden[0]).Image = ImageResources.GetBitmap16();
@@ -523,8 +524,10 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
         if (!TableLocking.isDataRowLocked("db_fpvDataSet.PRUEFUNG_THEORIE", LOCK_KONTEXT, ptAntritt.PTheorie_ID, ref this.lr))
         {
             ExamUtilities.ShowLockResult(this.lr);
+            this.isAntrittGeladen = false;
             return;
         }
+        this.isAntrittGeladen = true;
 
         DataSet dsAntrag = this.oBusiness.getAntragWithAntragID((int)ptAntritt.Antrag.Antrag_ID);
 
@@ -694,6 +697,7 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
             if (this.isA_Theo || this.chkDGSModul.Checked)
             {
                 this.ultraCombo1.Enabled = false;
+                this.lb1_K2.Visible = this.ll1_N2.Visible = this.ll1_K2.Visible = true;
             }
             else
             {
@@ -973,7 +977,7 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
 
     /// <summary>
     /// The current entry is recorded first. The form moves on only when it has no errors, releasing
-    /// the current row lock before the next is taken.
+    /// the current row lock once the next has been taken.
     /// </summary>
     private void showNextAntrag(object sender, EventArgs e)
     {
@@ -988,10 +992,17 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
             if (!this.checkFeldInhalt())
             {
                 Pruefung_Theorie ptAntritt = (Pruefung_Theorie)this.arlAntritte[this.cIndex];
-                TableLocking.freeDataRowLock("db_fpvDataSet.PRUEFUNG_THEORIE", ptAntritt.PTheorie_ID);
                 this.cIndex += 1;
                 this.fillKandidatenDaten(this.cIndex);
-                this.btn_vorherige.Enabled = true;
+                if (this.isAntrittGeladen)
+                {
+                    TableLocking.freeDataRowLock("db_fpvDataSet.PRUEFUNG_THEORIE", ptAntritt.PTheorie_ID);
+                    this.btn_vorherige.Enabled = true;
+                }
+                else
+                {
+                    this.cIndex -= 1;
+                }
             }
             if (this.cIndex == this.arlAntritte.Count - 1)
             {
@@ -1097,10 +1108,11 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
                 }
                 TableLocking.freeDataRowLock("db_fpvDataSet.PRUEFUNG_THEORIE", pt.PTheorie_ID);
             }
-            // isCopyAction still holds the value left by the last candidate in the loop, which
-            // decides whether this call sends the delete request.
+            // isCopyAction is cleared here so this call sends the delete request and rewrites the
+            // schedule.
             if (bl_FSRChange)
             {
+                this.isCopyAction = false;
                 this.UpdateScheduleStatus(ptid);
             }
         }
@@ -1165,10 +1177,17 @@ public sealed partial class TheoryExamForm : System.Windows.Forms.Form
             if (!this.checkFeldInhalt())
             {
                 Pruefung_Theorie ptAntritt = (Pruefung_Theorie)this.arlAntritte[this.cIndex];
-                TableLocking.freeDataRowLock("db_fpvDataSet.PRUEFUNG_THEORIE", ptAntritt.PTheorie_ID);
                 this.cIndex -= 1;
                 this.fillKandidatenDaten(this.cIndex);
-                this.btn_naechste.Enabled = true;
+                if (this.isAntrittGeladen)
+                {
+                    TableLocking.freeDataRowLock("db_fpvDataSet.PRUEFUNG_THEORIE", ptAntritt.PTheorie_ID);
+                    this.btn_naechste.Enabled = true;
+                }
+                else
+                {
+                    this.cIndex += 1;
+                }
             }
             if (this.cIndex == 0)
             {

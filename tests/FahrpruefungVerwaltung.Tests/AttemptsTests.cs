@@ -66,9 +66,9 @@ namespace FahrpruefungVerwaltung.Tests
         /// Saves one practical attempt in the wizard. The class links are named by hidden strings, so none
         /// carries the name the wizard looks for; the test names one link as the wizard expects and clicks it.
         /// </summary>
-        private static void ImAssistentenSpeichern(int modus, Pruefung_Theorie antritt, Pruefungstermin termin, string antrittNr)
+        private static void ImAssistentenSpeichern(int modus, Pruefung_Theorie antritt, Pruefungstermin termin, string antrittNr, params Pruefung_Theorie[] weitere)
         {
-            using (TheoryExamForm assistent = new TheoryExamForm(StringLookup.Get(modus), new ArrayList { antritt }, termin.Datum))
+            using (TheoryExamForm assistent = new TheoryExamForm(StringLookup.Get(modus), new ArrayList(new[] { antritt }.Concat(weitere).ToArray()), termin.Datum))
             {
                 assistent.Show();
                 ((TextBox)Feld(assistent, "txt_ATNR")).Text = antrittNr;
@@ -76,6 +76,10 @@ namespace FahrpruefungVerwaltung.Tests
                 klasse.Name = StringLookup.Get(-613123400) + "B";
                 klasse.Tag = StringLookup.Get(-613123655);
                 assistent.GetType().GetMethod("handleLinkLabelClick", Privat).Invoke(assistent, new object[] { klasse, EventArgs.Empty });
+                if (weitere.Length > 0)
+                {
+                    Klick(assistent, "showNextAntrag");
+                }
                 Klick(assistent, "btn_speichernundZurueck_Click");
             }
         }
@@ -108,6 +112,27 @@ namespace FahrpruefungVerwaltung.Tests
             DataRow zeile = new Business().GetAntritteByPTheorieID(id).Tables[0].Rows[0];
             Assert.Equal(2, zeile["AntrittNr"]);
             Assert.Equal(Environment.UserName, zeile["PT_AENDERUNG_USER"]);
+        }
+
+        /// <summary>A step onto an attempt that another user has locked stays on the current one.</summary>
+        [Fact]
+        public void TheWizardStaysOnItsAttemptWhenTheNextIsLockedElsewhere()
+        {
+            Pruefungstermin termin = Termin('P', "Erfasst", 2);
+            int id = NeuerAntritt(termin, new Pruefung_Theorie { Antrag = NeuerAntrag("T-FREI"), AntrittNr = 1, PraxisKlassen = "B" });
+            int gesperrt = NeuerAntritt(termin, new Pruefung_Theorie { Antrag = NeuerAntrag("T-GESPERRT"), AntrittNr = 1, PraxisKlassen = "B" });
+            Business.ExecuteNonQuery("INSERT INTO datensatzsperre (tabelle, id, benutzer) VALUES ('db_fpvDataSet.PRUEFUNG_THEORIE', " + gesperrt + ", 'kollege')");
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.Close(); };
+            timer.Start();
+            using (Fenster(termin))
+            {
+                ImAssistentenSpeichern(-613123147, Antritt(id), termin, "2", Antritt(gesperrt));
+            }
+            timer.Stop();
+            Assert.Equal(2, Antritt(id).AntrittNr);
+            Assert.Equal(1, Antritt(gesperrt).AntrittNr);
+            Assert.Equal("kollege", Business.ExecuteScalar("SELECT benutzer FROM datensatzsperre WHERE id = " + gesperrt));
         }
 
         [Fact]
