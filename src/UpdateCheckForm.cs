@@ -161,6 +161,7 @@ public sealed class UpdateCheckForm : System.Windows.Forms.Form
 			}
 			catch (Exception ex)
 			{
+				versionErrorWhileChecking = true;
 				string message = StringLookup.gr(-613071488);
 				MessageBox.Show(this, message, StringLookup.gr(-613131557), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				ServiceLogger.WriteWarnMsgToDatabase(methodName, message + StringLookup.gr(-613146495) + ex.ToString());
