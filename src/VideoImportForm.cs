@@ -43,6 +43,7 @@ public sealed class VideoImportForm : System.Windows.Forms.Form
     {
         InitializeComponent();
         backgroundWorker.WorkerReportsProgress = true;
+        backgroundWorker.WorkerSupportsCancellation = true;
     }
 
 
@@ -119,7 +120,7 @@ public sealed class VideoImportForm : System.Windows.Forms.Form
                     SetProgress(percent);
                     // ReportProgress hands the value to the UI thread through ProgressChanged.
                     backgroundWorker.ReportProgress(GetProgress());
-                    percentTextBox.Text = percent.ToString() + " %";
+                    percentTextBox.Invoke((MethodInvoker)delegate { percentTextBox.Text = percent.ToString() + " %"; });
 
                     do
                     {
@@ -205,6 +206,8 @@ public sealed class VideoImportForm : System.Windows.Forms.Form
                                         // The continue reaches the condition while saveErrors is
                                         // nonzero, so the same list is saved again. The third
                                         // failure in a row ends the import.
+                                        transaction.Rollback();
+                                        transaction = connection.BeginTransaction();
                                         continue;
                                     }
                                     MessageBox.Show("Bei der Übertragung der Videoinformationen ist ein Fehler aufgetreten." + Environment.NewLine + "Leider konnte die Datensicherung nicht durchgeführt werden." + Environment.NewLine + "Bitte versuchen Sie es erneut, im Fehlerfall wenden Sie sich an den ZENBEVIK-Service 01/2345678.", "Videoinformationen");
@@ -222,7 +225,7 @@ public sealed class VideoImportForm : System.Windows.Forms.Form
                         connection.Close();
                     }
                 }
-                while (!String.IsNullOrEmpty(response));
+                while (!String.IsNullOrEmpty(response) && !backgroundWorker.CancellationPending);
                 // END WHILE !=NULL DGS
             }
             else
@@ -508,8 +511,14 @@ public sealed class VideoImportForm : System.Windows.Forms.Form
 
     private void Form_FormClosing(object sender, FormClosingEventArgs e)
     {
-        // Closing during a pass rolls back the open transaction and closes the connection. Errors
-        // are ignored so that closing always completes.
+        // While the import runs, closing waits until the current pass ends. Otherwise an open
+        // transaction is rolled back and the connection closed. Errors are ignored.
+        if (backgroundWorker.IsBusy)
+        {
+            backgroundWorker.CancelAsync();
+            e.Cancel = true;
+            return;
+        }
         if (transaction != null)
         {
             try
