@@ -16,10 +16,23 @@ public abstract class WaitFormService
     /// StartWaitForm or the setters do nothing.
     /// </summary>
     private static AboutForm waitForm = new AboutForm();
+    private static volatile bool closeRequested = false;
+
+    private static void RunOnWaitForm(AboutForm form, MethodInvoker action)
+    {
+        if (form.IsHandleCreated && form.InvokeRequired)
+        {
+            form.Invoke(action);
+        }
+        else
+        {
+            action();
+        }
+    }
 
     public static void StartWaitForm()
     {
-        // The window lives on another thread, and the setters touch it from the caller's thread.
+        // The window lives on another thread; the setters pass their work to it once its handle exists.
         // Turning off the check stops those calls from throwing.
         Control.CheckForIllegalCrossThreadCalls = false;
         waitThread = new Thread(new ThreadStart(ShowWaitForm));
@@ -32,10 +45,18 @@ public abstract class WaitFormService
     {
         try
         {
-            if (waitForm != null)
+            AboutForm form = waitForm;
+            if (form != null && !closeRequested)
             {
+                form.Shown += delegate
+                {
+                    if (closeRequested)
+                    {
+                        form.Close();
+                    }
+                };
                 // ShowDialog blocks this thread until the window is closed.
-                waitForm.ShowDialog();
+                form.ShowDialog();
             }
         }
         catch
@@ -47,10 +68,14 @@ public abstract class WaitFormService
     {
         try
         {
-            if (waitForm != null)
+            AboutForm form = waitForm;
+            if (form != null)
             {
-                waitForm.TopMost = visible;
-                waitForm.Visible = visible;
+                RunOnWaitForm(form, delegate
+                {
+                    form.TopMost = visible;
+                    form.Visible = visible;
+                });
             }
         }
         catch
@@ -62,9 +87,13 @@ public abstract class WaitFormService
     {
         try
         {
-            if (waitForm != null)
+            AboutForm form = waitForm;
+            if (form != null)
             {
-                waitForm.TopMost = topMost;
+                RunOnWaitForm(form, delegate
+                {
+                    form.TopMost = topMost;
+                });
             }
         }
         catch
@@ -77,9 +106,12 @@ public abstract class WaitFormService
         try
         {
             SetWaitFormVisible(false);
-            if (waitForm != null)
+            AboutForm form = waitForm;
+            closeRequested = true;
+            Thread.MemoryBarrier();
+            if (form != null && form.IsHandleCreated)
             {
-                waitForm.Close();
+                form.BeginInvoke(new MethodInvoker(form.Close));
             }
             // Dropping the reference makes every later call a no-op.
             waitForm = null;
@@ -93,9 +125,13 @@ public abstract class WaitFormService
     {
         try
         {
-            if (waitForm != null)
+            AboutForm form = waitForm;
+            if (form != null)
             {
-                waitForm.SetStatus(text);
+                RunOnWaitForm(form, delegate
+                {
+                    form.SetStatus(text);
+                });
             }
         }
         catch
