@@ -653,12 +653,12 @@ public sealed class WmiInstance : System.ComponentModel.Component
     {
         System.Management.ManagementScope manScope;
 
-        // Without defaultScope, the scope path is set from namespacePath rather than root\jamais,
-        // so setting defaultScope changes where the instance is created.
+        // Without defaultScope, the scope path is set to root\jamais, so setting defaultScope
+        // changes where the instance is created.
         if (defaultScope == null)
         {
             manScope = new System.Management.ManagementScope();
-            manScope.Path.NamespacePath = namespacePath;
+            manScope.Path.NamespacePath = "root\\jamais";
         }
         else
         {
@@ -834,7 +834,7 @@ public sealed class WmiInstance : System.ComponentModel.Component
             // null value the descriptor would not serialize becomes the marker "NULL_ENUM:".
             if (leftType.Equals(rightType))
             {
-                if (value.GetType() == destinationType)
+                if ((value != null) && (value.GetType() == destinationType))
                 {
                     return value;
                 }
