@@ -39,35 +39,35 @@ public class DataServiceClient : System.Web.Services.Protocols.SoapHttpClientPro
     private System.Threading.SendOrPostCallback FSRDataExchangeCallback;
     private System.Threading.SendOrPostCallback FSOSetDataAnonimizationCallback;
     private bool useDefaultCredentialsSetExplicitly;
-    private ResultHandler22 IsDbConnectionOKCompleted;
-    private ResultHandler20 existsCertificateCompleted;
-    private ResultHandler16 GetMaxSeriennummerCompleted;
-    private ResultHandler19 FSOGetUpdateListCompleted;
-    private ResultHandler21 FSOGetMultimediaDownloadCompleted;
-    private ResultHandler06 FSOSaveExamResultsCompleted;
-    private ResultHandler26 FSOGetQueryListCompleted;
-    private ResultHandler02 FSOGetQueryListFragenverwaltungCompleted;
-    private ResultHandler30 FSOGetQueryListFragenverwaltungByKatalogCompleted;
-    private ResultHandler41 FSOGetQueryListSectionCompleted;
-    private ResultHandler33 FSOGetChangedQueryListCompleted;
-    private ResultHandler40 FSOGetChangedQueryListByKatalogCompleted;
-    private ResultHandler14 FSOGetDgsVideoInfoCompleted;
-    private ResultHandler24 FSOGetDgsVideoCompleted;
-    private ResultHandler09 FSOGetDgsVideoInfoSectionCompleted;
-    private ResultHandler29 GetMaxDgsSeriennummerCompleted;
-    private ResultHandler35 FSOGetOfflineUserListCompleted;
-    private ResultHandler04 FSOGetOfflineActiveUserListCompleted;
-    private ResultHandler10 FSOGetOfflineActiveUserListSectionCompleted;
-    private ResultHandler05 FSOSaveLogListCompleted;
-    private ResultHandler08 FSOGetSystemParameterCompleted;
-    private ResultHandler13 FSOPrueflisteRequestCompleted;
-    private ResultHandler15 FSOGetWhiteListCompleted;
-    private ResultHandler17 FSORequestCertificateCompleted;
-    private ResultHandler18 FSOGetPS_Public_CertificateCompleted;
-    private ResultHandler23 FSOGetPS_Public_Root_CertificateCompleted;
-    private ResultHandler11 FSODownloadCertificateCompleted;
-    private ResultHandler31 FSRDataExchangeCompleted;
-    private ResultHandler38 FSOSetDataAnonimizationCompleted;
+    private IsDbConnectionOKCompletedEventHandler IsDbConnectionOKCompleted;
+    private existsCertificateCompletedEventHandler existsCertificateCompleted;
+    private GetMaxSeriennummerCompletedEventHandler GetMaxSeriennummerCompleted;
+    private FSOGetUpdateListCompletedEventHandler FSOGetUpdateListCompleted;
+    private FSOGetMultimediaDownloadCompletedEventHandler FSOGetMultimediaDownloadCompleted;
+    private FSOSaveExamResultsCompletedEventHandler FSOSaveExamResultsCompleted;
+    private FSOGetQueryListCompletedEventHandler FSOGetQueryListCompleted;
+    private FSOGetQueryListFragenverwaltungCompletedEventHandler FSOGetQueryListFragenverwaltungCompleted;
+    private FSOGetQueryListFragenverwaltungByKatalogCompletedEventHandler FSOGetQueryListFragenverwaltungByKatalogCompleted;
+    private FSOGetQueryListSectionCompletedEventHandler FSOGetQueryListSectionCompleted;
+    private FSOGetChangedQueryListCompletedEventHandler FSOGetChangedQueryListCompleted;
+    private FSOGetChangedQueryListByKatalogCompletedEventHandler FSOGetChangedQueryListByKatalogCompleted;
+    private FSOGetDgsVideoInfoCompletedEventHandler FSOGetDgsVideoInfoCompleted;
+    private FSOGetDgsVideoCompletedEventHandler FSOGetDgsVideoCompleted;
+    private FSOGetDgsVideoInfoSectionCompletedEventHandler FSOGetDgsVideoInfoSectionCompleted;
+    private GetMaxDgsSeriennummerCompletedEventHandler GetMaxDgsSeriennummerCompleted;
+    private FSOGetOfflineUserListCompletedEventHandler FSOGetOfflineUserListCompleted;
+    private FSOGetOfflineActiveUserListCompletedEventHandler FSOGetOfflineActiveUserListCompleted;
+    private FSOGetOfflineActiveUserListSectionCompletedEventHandler FSOGetOfflineActiveUserListSectionCompleted;
+    private FSOSaveLogListCompletedEventHandler FSOSaveLogListCompleted;
+    private FSOGetSystemParameterCompletedEventHandler FSOGetSystemParameterCompleted;
+    private FSOPrueflisteRequestCompletedEventHandler FSOPrueflisteRequestCompleted;
+    private FSOGetWhiteListCompletedEventHandler FSOGetWhiteListCompleted;
+    private FSORequestCertificateCompletedEventHandler FSORequestCertificateCompleted;
+    private FSOGetPS_Public_CertificateCompletedEventHandler FSOGetPS_Public_CertificateCompleted;
+    private FSOGetPS_Public_Root_CertificateCompletedEventHandler FSOGetPS_Public_Root_CertificateCompleted;
+    private FSODownloadCertificateCompletedEventHandler FSODownloadCertificateCompleted;
+    private FSRDataExchangeCompletedEventHandler FSRDataExchangeCompleted;
+    private FSOSetDataAnonimizationCompletedEventHandler FSOSetDataAnonimizationCompleted;
 
     public DataServiceClient() {
         this.SetServiceUrl(StringLookup.gr(-613062885));
@@ -114,235 +114,235 @@ public class DataServiceClient : System.Web.Services.Protocols.SoapHttpClientPro
       } while (current != expected);
     }
 
-    public void AddIsDbConnectionOKCompleted(ResultHandler22 handler) {
+    public void AddIsDbConnectionOKCompleted(IsDbConnectionOKCompletedEventHandler handler) {
       ChangeHandler(ref this.IsDbConnectionOKCompleted, handler, true);
     }
 
-    public void RemoveIsDbConnectionOKCompleted(ResultHandler22 handler) {
+    public void RemoveIsDbConnectionOKCompleted(IsDbConnectionOKCompletedEventHandler handler) {
       ChangeHandler(ref this.IsDbConnectionOKCompleted, handler, false);
     }
 
-    public void AddExistsCertificateCompleted(ResultHandler20 handler) {
+    public void AddExistsCertificateCompleted(existsCertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.existsCertificateCompleted, handler, true);
     }
 
-    public void RemoveExistsCertificateCompleted(ResultHandler20 handler) {
+    public void RemoveExistsCertificateCompleted(existsCertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.existsCertificateCompleted, handler, false);
     }
 
-    public void AddGetMaxSeriennummerCompleted(ResultHandler16 handler) {
+    public void AddGetMaxSeriennummerCompleted(GetMaxSeriennummerCompletedEventHandler handler) {
       ChangeHandler(ref this.GetMaxSeriennummerCompleted, handler, true);
     }
 
-    public void RemoveGetMaxSeriennummerCompleted(ResultHandler16 handler) {
+    public void RemoveGetMaxSeriennummerCompleted(GetMaxSeriennummerCompletedEventHandler handler) {
       ChangeHandler(ref this.GetMaxSeriennummerCompleted, handler, false);
     }
 
-    public void AddGetUpdateListCompleted(ResultHandler19 handler) {
+    public void AddGetUpdateListCompleted(FSOGetUpdateListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetUpdateListCompleted, handler, true);
     }
 
-    public void RemoveGetUpdateListCompleted(ResultHandler19 handler) {
+    public void RemoveGetUpdateListCompleted(FSOGetUpdateListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetUpdateListCompleted, handler, false);
     }
 
-    public void AddGetMultimediaDownloadCompleted(ResultHandler21 handler) {
+    public void AddGetMultimediaDownloadCompleted(FSOGetMultimediaDownloadCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetMultimediaDownloadCompleted, handler, true);
     }
 
-    public void RemoveGetMultimediaDownloadCompleted(ResultHandler21 handler) {
+    public void RemoveGetMultimediaDownloadCompleted(FSOGetMultimediaDownloadCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetMultimediaDownloadCompleted, handler, false);
     }
 
-    public void AddSaveExamResultsCompleted(ResultHandler06 handler) {
+    public void AddSaveExamResultsCompleted(FSOSaveExamResultsCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOSaveExamResultsCompleted, handler, true);
     }
 
-    public void RemoveSaveExamResultsCompleted(ResultHandler06 handler) {
+    public void RemoveSaveExamResultsCompleted(FSOSaveExamResultsCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOSaveExamResultsCompleted, handler, false);
     }
 
-    public void AddGetQueryListCompleted(ResultHandler26 handler) {
+    public void AddGetQueryListCompleted(FSOGetQueryListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListCompleted, handler, true);
     }
 
-    public void RemoveGetQueryListCompleted(ResultHandler26 handler) {
+    public void RemoveGetQueryListCompleted(FSOGetQueryListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListCompleted, handler, false);
     }
 
-    public void AddGetQueryListFragenverwaltungCompleted(ResultHandler02 handler) {
+    public void AddGetQueryListFragenverwaltungCompleted(FSOGetQueryListFragenverwaltungCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListFragenverwaltungCompleted, handler, true);
     }
 
-    public void RemoveGetQueryListFragenverwaltungCompleted(ResultHandler02 handler) {
+    public void RemoveGetQueryListFragenverwaltungCompleted(FSOGetQueryListFragenverwaltungCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListFragenverwaltungCompleted, handler, false);
     }
 
-    public void AddGetQueryListByKatalogCompleted(ResultHandler30 handler) {
+    public void AddGetQueryListByKatalogCompleted(FSOGetQueryListFragenverwaltungByKatalogCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListFragenverwaltungByKatalogCompleted, handler, true);
     }
 
-    public void RemoveGetQueryListByKatalogCompleted(ResultHandler30 handler) {
+    public void RemoveGetQueryListByKatalogCompleted(FSOGetQueryListFragenverwaltungByKatalogCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListFragenverwaltungByKatalogCompleted, handler, false);
     }
 
-    public void AddGetQueryListSectionCompleted(ResultHandler41 handler) {
+    public void AddGetQueryListSectionCompleted(FSOGetQueryListSectionCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListSectionCompleted, handler, true);
     }
 
-    public void RemoveGetQueryListSectionCompleted(ResultHandler41 handler) {
+    public void RemoveGetQueryListSectionCompleted(FSOGetQueryListSectionCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetQueryListSectionCompleted, handler, false);
     }
 
-    public void AddGetChangedQueryListCompleted(ResultHandler33 handler) {
+    public void AddGetChangedQueryListCompleted(FSOGetChangedQueryListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetChangedQueryListCompleted, handler, true);
     }
 
-    public void RemoveGetChangedQueryListCompleted(ResultHandler33 handler) {
+    public void RemoveGetChangedQueryListCompleted(FSOGetChangedQueryListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetChangedQueryListCompleted, handler, false);
     }
 
-    public void AddGetChangedQueryListByKatalogCompleted(ResultHandler40 handler) {
+    public void AddGetChangedQueryListByKatalogCompleted(FSOGetChangedQueryListByKatalogCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetChangedQueryListByKatalogCompleted, handler, true);
     }
 
-    public void RemoveGetChangedQueryListByKatalogCompleted(ResultHandler40 handler) {
+    public void RemoveGetChangedQueryListByKatalogCompleted(FSOGetChangedQueryListByKatalogCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetChangedQueryListByKatalogCompleted, handler, false);
     }
 
-    public void AddGetDgsVideoInfoCompleted(ResultHandler14 handler) {
+    public void AddGetDgsVideoInfoCompleted(FSOGetDgsVideoInfoCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetDgsVideoInfoCompleted, handler, true);
     }
 
-    public void RemoveGetDgsVideoInfoCompleted(ResultHandler14 handler) {
+    public void RemoveGetDgsVideoInfoCompleted(FSOGetDgsVideoInfoCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetDgsVideoInfoCompleted, handler, false);
     }
 
-    public void AddGetDgsVideoCompleted(ResultHandler24 handler) {
+    public void AddGetDgsVideoCompleted(FSOGetDgsVideoCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetDgsVideoCompleted, handler, true);
     }
 
-    public void RemoveGetDgsVideoCompleted(ResultHandler24 handler) {
+    public void RemoveGetDgsVideoCompleted(FSOGetDgsVideoCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetDgsVideoCompleted, handler, false);
     }
 
-    public void AddGetDgsVideoInfoSectionCompleted(ResultHandler09 handler) {
+    public void AddGetDgsVideoInfoSectionCompleted(FSOGetDgsVideoInfoSectionCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetDgsVideoInfoSectionCompleted, handler, true);
     }
 
-    public void RemoveGetDgsVideoInfoSectionCompleted(ResultHandler09 handler) {
+    public void RemoveGetDgsVideoInfoSectionCompleted(FSOGetDgsVideoInfoSectionCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetDgsVideoInfoSectionCompleted, handler, false);
     }
 
-    public void AddGetMaxDgsSeriennummerCompleted(ResultHandler29 handler) {
+    public void AddGetMaxDgsSeriennummerCompleted(GetMaxDgsSeriennummerCompletedEventHandler handler) {
       ChangeHandler(ref this.GetMaxDgsSeriennummerCompleted, handler, true);
     }
 
-    public void RemoveGetMaxDgsSeriennummerCompleted(ResultHandler29 handler) {
+    public void RemoveGetMaxDgsSeriennummerCompleted(GetMaxDgsSeriennummerCompletedEventHandler handler) {
       ChangeHandler(ref this.GetMaxDgsSeriennummerCompleted, handler, false);
     }
 
-    public void AddGetOfflineUserListCompleted(ResultHandler35 handler) {
+    public void AddGetOfflineUserListCompleted(FSOGetOfflineUserListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetOfflineUserListCompleted, handler, true);
     }
 
-    public void RemoveGetOfflineUserListCompleted(ResultHandler35 handler) {
+    public void RemoveGetOfflineUserListCompleted(FSOGetOfflineUserListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetOfflineUserListCompleted, handler, false);
     }
 
-    public void AddGetOfflineActiveUserListCompleted(ResultHandler04 handler) {
+    public void AddGetOfflineActiveUserListCompleted(FSOGetOfflineActiveUserListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetOfflineActiveUserListCompleted, handler, true);
     }
 
-    public void RemoveGetOfflineActiveUserListCompleted(ResultHandler04 handler) {
+    public void RemoveGetOfflineActiveUserListCompleted(FSOGetOfflineActiveUserListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetOfflineActiveUserListCompleted, handler, false);
     }
 
-    public void AddGetOfflineActiveUserListSectionCompleted(ResultHandler10 handler) {
+    public void AddGetOfflineActiveUserListSectionCompleted(FSOGetOfflineActiveUserListSectionCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetOfflineActiveUserListSectionCompleted, handler, true);
     }
 
-    public void RemoveGetOfflineActiveUserListSectionCompleted(ResultHandler10 handler) {
+    public void RemoveGetOfflineActiveUserListSectionCompleted(FSOGetOfflineActiveUserListSectionCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetOfflineActiveUserListSectionCompleted, handler, false);
     }
 
-    public void AddSaveLogListCompleted(ResultHandler05 handler) {
+    public void AddSaveLogListCompleted(FSOSaveLogListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOSaveLogListCompleted, handler, true);
     }
 
-    public void RemoveSaveLogListCompleted(ResultHandler05 handler) {
+    public void RemoveSaveLogListCompleted(FSOSaveLogListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOSaveLogListCompleted, handler, false);
     }
 
-    public void AddGetSystemParameterCompleted(ResultHandler08 handler) {
+    public void AddGetSystemParameterCompleted(FSOGetSystemParameterCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetSystemParameterCompleted, handler, true);
     }
 
-    public void RemoveGetSystemParameterCompleted(ResultHandler08 handler) {
+    public void RemoveGetSystemParameterCompleted(FSOGetSystemParameterCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetSystemParameterCompleted, handler, false);
     }
 
-    public void AddPrueflisteRequestCompleted(ResultHandler13 handler) {
+    public void AddPrueflisteRequestCompleted(FSOPrueflisteRequestCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOPrueflisteRequestCompleted, handler, true);
     }
 
-    public void RemovePrueflisteRequestCompleted(ResultHandler13 handler) {
+    public void RemovePrueflisteRequestCompleted(FSOPrueflisteRequestCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOPrueflisteRequestCompleted, handler, false);
     }
 
-    public void AddGetWhiteListCompleted(ResultHandler15 handler) {
+    public void AddGetWhiteListCompleted(FSOGetWhiteListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetWhiteListCompleted, handler, true);
     }
 
-    public void RemoveGetWhiteListCompleted(ResultHandler15 handler) {
+    public void RemoveGetWhiteListCompleted(FSOGetWhiteListCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetWhiteListCompleted, handler, false);
     }
 
-    public void AddRequestCertificateCompleted(ResultHandler17 handler) {
+    public void AddRequestCertificateCompleted(FSORequestCertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSORequestCertificateCompleted, handler, true);
     }
 
-    public void RemoveRequestCertificateCompleted(ResultHandler17 handler) {
+    public void RemoveRequestCertificateCompleted(FSORequestCertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSORequestCertificateCompleted, handler, false);
     }
 
-    public void AddGetPublicCertificateCompleted(ResultHandler18 handler) {
+    public void AddGetPublicCertificateCompleted(FSOGetPS_Public_CertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetPS_Public_CertificateCompleted, handler, true);
     }
 
-    public void RemoveGetPublicCertificateCompleted(ResultHandler18 handler) {
+    public void RemoveGetPublicCertificateCompleted(FSOGetPS_Public_CertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetPS_Public_CertificateCompleted, handler, false);
     }
 
-    public void AddGetPublicRootCertificateCompleted(ResultHandler23 handler) {
+    public void AddGetPublicRootCertificateCompleted(FSOGetPS_Public_Root_CertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetPS_Public_Root_CertificateCompleted, handler, true);
     }
 
-    public void RemoveGetPublicRootCertificateCompleted(ResultHandler23 handler) {
+    public void RemoveGetPublicRootCertificateCompleted(FSOGetPS_Public_Root_CertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOGetPS_Public_Root_CertificateCompleted, handler, false);
     }
 
-    public void AddDownloadCertificateCompleted(ResultHandler11 handler) {
+    public void AddDownloadCertificateCompleted(FSODownloadCertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSODownloadCertificateCompleted, handler, true);
     }
 
-    public void RemoveDownloadCertificateCompleted(ResultHandler11 handler) {
+    public void RemoveDownloadCertificateCompleted(FSODownloadCertificateCompletedEventHandler handler) {
       ChangeHandler(ref this.FSODownloadCertificateCompleted, handler, false);
     }
 
-    public void AddDataExchangeCompleted(ResultHandler31 handler) {
+    public void AddDataExchangeCompleted(FSRDataExchangeCompletedEventHandler handler) {
       ChangeHandler(ref this.FSRDataExchangeCompleted, handler, true);
     }
 
-    public void RemoveDataExchangeCompleted(ResultHandler31 handler) {
+    public void RemoveDataExchangeCompleted(FSRDataExchangeCompletedEventHandler handler) {
       ChangeHandler(ref this.FSRDataExchangeCompleted, handler, false);
     }
 
-    public void AddSetDataAnonimizationCompleted(ResultHandler38 handler) {
+    public void AddSetDataAnonimizationCompleted(FSOSetDataAnonimizationCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOSetDataAnonimizationCompleted, handler, true);
     }
 
-    public void RemoveSetDataAnonimizationCompleted(ResultHandler38 handler) {
+    public void RemoveSetDataAnonimizationCompleted(FSOSetDataAnonimizationCompletedEventHandler handler) {
       ChangeHandler(ref this.FSOSetDataAnonimizationCompleted, handler, false);
     }
 

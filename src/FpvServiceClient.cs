@@ -77,163 +77,163 @@ public class FpvServiceClient : System.Web.Services.Protocols.SoapHttpClientProt
         this.useDefaultCredentialsSetExplicitly = true;
     }
     
-    private event ResultHandler01 FSOGetExamCandidatesListCompleted;
+    private event FSOGetExamCandidatesListCompletedEventHandler FSOGetExamCandidatesListCompleted;
     
-    public void AddFSOGetExamCandidatesListCompleted(ResultHandler01 handler) {
+    public void AddFSOGetExamCandidatesListCompleted(FSOGetExamCandidatesListCompletedEventHandler handler) {
         this.FSOGetExamCandidatesListCompleted += handler;
     }
     
-    public void RemoveFSOGetExamCandidatesListCompleted(ResultHandler01 handler) {
+    public void RemoveFSOGetExamCandidatesListCompleted(FSOGetExamCandidatesListCompletedEventHandler handler) {
         this.FSOGetExamCandidatesListCompleted -= handler;
     }
     
-    private event AsyncOperationCompletedHandler02 FSOSetPPCOnlineOfflineCompleted;
+    private event System.ComponentModel.AsyncCompletedEventHandler FSOSetPPCOnlineOfflineCompleted;
     
-    public void AddFSOSetPPCOnlineOfflineCompleted(AsyncOperationCompletedHandler02 handler) {
+    public void AddFSOSetPPCOnlineOfflineCompleted(System.ComponentModel.AsyncCompletedEventHandler handler) {
         this.FSOSetPPCOnlineOfflineCompleted += handler;
     }
     
-    public void RemoveFSOSetPPCOnlineOfflineCompleted(AsyncOperationCompletedHandler02 handler) {
+    public void RemoveFSOSetPPCOnlineOfflineCompleted(System.ComponentModel.AsyncCompletedEventHandler handler) {
         this.FSOSetPPCOnlineOfflineCompleted -= handler;
     }
     
-    private event ResultHandler39 FSOGetUpdateListForPPCTeilsystemCompleted;
+    private event FSOGetUpdateListForPPCTeilsystemCompletedEventHandler FSOGetUpdateListForPPCTeilsystemCompleted;
     
-    public void AddFSOGetUpdateListForPPCTeilsystemCompleted(ResultHandler39 handler) {
+    public void AddFSOGetUpdateListForPPCTeilsystemCompleted(FSOGetUpdateListForPPCTeilsystemCompletedEventHandler handler) {
         this.FSOGetUpdateListForPPCTeilsystemCompleted += handler;
     }
     
-    public void RemoveFSOGetUpdateListForPPCTeilsystemCompleted(ResultHandler39 handler) {
+    public void RemoveFSOGetUpdateListForPPCTeilsystemCompleted(FSOGetUpdateListForPPCTeilsystemCompletedEventHandler handler) {
         this.FSOGetUpdateListForPPCTeilsystemCompleted -= handler;
     }
     
-    private event ResultHandler03 FSOGetExamQueryCompleted;
+    private event FSOGetExamQueryCompletedEventHandler FSOGetExamQueryCompleted;
     
-    public void AddFSOGetExamQueryCompleted(ResultHandler03 handler) {
+    public void AddFSOGetExamQueryCompleted(FSOGetExamQueryCompletedEventHandler handler) {
         this.FSOGetExamQueryCompleted += handler;
     }
     
-    public void RemoveFSOGetExamQueryCompleted(ResultHandler03 handler) {
+    public void RemoveFSOGetExamQueryCompleted(FSOGetExamQueryCompletedEventHandler handler) {
         this.FSOGetExamQueryCompleted -= handler;
     }
     
-    private event ResultHandler32 FSOGetExamResultCompleted;
+    private event FSOGetExamResultCompletedEventHandler FSOGetExamResultCompleted;
     
-    public void AddFSOGetExamResultCompleted(ResultHandler32 handler) {
+    public void AddFSOGetExamResultCompleted(FSOGetExamResultCompletedEventHandler handler) {
         this.FSOGetExamResultCompleted += handler;
     }
     
-    public void RemoveFSOGetExamResultCompleted(ResultHandler32 handler) {
+    public void RemoveFSOGetExamResultCompleted(FSOGetExamResultCompletedEventHandler handler) {
         this.FSOGetExamResultCompleted -= handler;
     }
     
-    private event AsyncOperationCompletedHandler01 FSOSaveExamResultCompleted;
+    private event System.ComponentModel.AsyncCompletedEventHandler FSOSaveExamResultCompleted;
     
-    public void AddFSOSaveExamResultCompleted(AsyncOperationCompletedHandler01 handler) {
+    public void AddFSOSaveExamResultCompleted(System.ComponentModel.AsyncCompletedEventHandler handler) {
         this.FSOSaveExamResultCompleted += handler;
     }
     
-    public void RemoveFSOSaveExamResultCompleted(AsyncOperationCompletedHandler01 handler) {
+    public void RemoveFSOSaveExamResultCompleted(System.ComponentModel.AsyncCompletedEventHandler handler) {
         this.FSOSaveExamResultCompleted -= handler;
     }
     
-    private event AsyncOperationCompletedHandler03 FSOSaveLogListCompleted;
+    private event System.ComponentModel.AsyncCompletedEventHandler FSOSaveLogListCompleted;
     
-    public void AddFSOSaveLogListCompleted(AsyncOperationCompletedHandler03 handler) {
+    public void AddFSOSaveLogListCompleted(System.ComponentModel.AsyncCompletedEventHandler handler) {
         this.FSOSaveLogListCompleted += handler;
     }
     
-    public void RemoveFSOSaveLogListCompleted(AsyncOperationCompletedHandler03 handler) {
+    public void RemoveFSOSaveLogListCompleted(System.ComponentModel.AsyncCompletedEventHandler handler) {
         this.FSOSaveLogListCompleted -= handler;
     }
     
-    private event ResultHandler37 FSOIsCandidatValidCompleted;
+    private event FSOIsCandidatValidCompletedEventHandler FSOIsCandidatValidCompleted;
     
-    public void AddFSOIsCandidatValidCompleted(ResultHandler37 handler) {
+    public void AddFSOIsCandidatValidCompleted(FSOIsCandidatValidCompletedEventHandler handler) {
         this.FSOIsCandidatValidCompleted += handler;
     }
     
-    public void RemoveFSOIsCandidatValidCompleted(ResultHandler37 handler) {
+    public void RemoveFSOIsCandidatValidCompleted(FSOIsCandidatValidCompletedEventHandler handler) {
         this.FSOIsCandidatValidCompleted -= handler;
     }
     
-    private event ResultHandler07 FSOIsConnectionOKCompleted;
+    private event FSOIsConnectionOKCompletedEventHandler FSOIsConnectionOKCompleted;
     
-    public void AddFSOIsConnectionOKCompleted(ResultHandler07 handler) {
+    public void AddFSOIsConnectionOKCompleted(FSOIsConnectionOKCompletedEventHandler handler) {
         this.FSOIsConnectionOKCompleted += handler;
     }
     
-    public void RemoveFSOIsConnectionOKCompleted(ResultHandler07 handler) {
+    public void RemoveFSOIsConnectionOKCompleted(FSOIsConnectionOKCompletedEventHandler handler) {
         this.FSOIsConnectionOKCompleted -= handler;
     }
     
-    private event ResultHandler27 FSOIsSignatureOKCompleted;
+    private event FSOIsSignatureOKCompletedEventHandler FSOIsSignatureOKCompleted;
     
-    public void AddFSOIsSignatureOKCompleted(ResultHandler27 handler) {
+    public void AddFSOIsSignatureOKCompleted(FSOIsSignatureOKCompletedEventHandler handler) {
         this.FSOIsSignatureOKCompleted += handler;
     }
     
-    public void RemoveFSOIsSignatureOKCompleted(ResultHandler27 handler) {
+    public void RemoveFSOIsSignatureOKCompleted(FSOIsSignatureOKCompletedEventHandler handler) {
         this.FSOIsSignatureOKCompleted -= handler;
     }
     
-    private event ResultHandler28 FSOGenerateBackupCompleted;
+    private event FSOGenerateBackupCompletedEventHandler FSOGenerateBackupCompleted;
     
-    public void AddFSOGenerateBackupCompleted(ResultHandler28 handler) {
+    public void AddFSOGenerateBackupCompleted(FSOGenerateBackupCompletedEventHandler handler) {
         this.FSOGenerateBackupCompleted += handler;
     }
     
-    public void RemoveFSOGenerateBackupCompleted(ResultHandler28 handler) {
+    public void RemoveFSOGenerateBackupCompleted(FSOGenerateBackupCompletedEventHandler handler) {
         this.FSOGenerateBackupCompleted -= handler;
     }
     
-    private event ResultHandler42 FSOUpdateDBModuleCompleted;
+    private event FSOUpdateDBModuleCompletedEventHandler FSOUpdateDBModuleCompleted;
     
-    public void AddFSOUpdateDBModuleCompleted(ResultHandler42 handler) {
+    public void AddFSOUpdateDBModuleCompleted(FSOUpdateDBModuleCompletedEventHandler handler) {
         this.FSOUpdateDBModuleCompleted += handler;
     }
     
-    public void RemoveFSOUpdateDBModuleCompleted(ResultHandler42 handler) {
+    public void RemoveFSOUpdateDBModuleCompleted(FSOUpdateDBModuleCompletedEventHandler handler) {
         this.FSOUpdateDBModuleCompleted -= handler;
     }
     
-    private event ResultHandler12 FSOIsDBUpdateRunningCompleted;
+    private event FSOIsDBUpdateRunningCompletedEventHandler FSOIsDBUpdateRunningCompleted;
     
-    public void AddFSOIsDBUpdateRunningCompleted(ResultHandler12 handler) {
+    public void AddFSOIsDBUpdateRunningCompleted(FSOIsDBUpdateRunningCompletedEventHandler handler) {
         this.FSOIsDBUpdateRunningCompleted += handler;
     }
     
-    public void RemoveFSOIsDBUpdateRunningCompleted(ResultHandler12 handler) {
+    public void RemoveFSOIsDBUpdateRunningCompleted(FSOIsDBUpdateRunningCompletedEventHandler handler) {
         this.FSOIsDBUpdateRunningCompleted -= handler;
     }
     
-    private event ResultHandler25 checkUpdateUserCompleted;
+    private event checkUpdateUserCompletedEventHandler checkUpdateUserCompleted;
     
-    public void AddCheckUpdateUserCompleted(ResultHandler25 handler) {
+    public void AddCheckUpdateUserCompleted(checkUpdateUserCompletedEventHandler handler) {
         this.checkUpdateUserCompleted += handler;
     }
     
-    public void RemoveCheckUpdateUserCompleted(ResultHandler25 handler) {
+    public void RemoveCheckUpdateUserCompleted(checkUpdateUserCompletedEventHandler handler) {
         this.checkUpdateUserCompleted -= handler;
     }
     
-    private event ResultHandler36 startMigrationCompleted;
+    private event startMigrationCompletedEventHandler startMigrationCompleted;
     
-    public void AddStartMigrationCompleted(ResultHandler36 handler) {
+    public void AddStartMigrationCompleted(startMigrationCompletedEventHandler handler) {
         this.startMigrationCompleted += handler;
     }
     
-    public void RemoveStartMigrationCompleted(ResultHandler36 handler) {
+    public void RemoveStartMigrationCompleted(startMigrationCompletedEventHandler handler) {
         this.startMigrationCompleted -= handler;
     }
     
-    private event ResultHandler34 FSOIsMigrationPackUpdateRunningCompleted;
+    private event FSOIsMigrationPackUpdateRunningCompletedEventHandler FSOIsMigrationPackUpdateRunningCompleted;
     
-    public void AddFSOIsMigrationPackUpdateRunningCompleted(ResultHandler34 handler) {
+    public void AddFSOIsMigrationPackUpdateRunningCompleted(FSOIsMigrationPackUpdateRunningCompletedEventHandler handler) {
         this.FSOIsMigrationPackUpdateRunningCompleted += handler;
     }
     
-    public void RemoveFSOIsMigrationPackUpdateRunningCompleted(ResultHandler34 handler) {
+    public void RemoveFSOIsMigrationPackUpdateRunningCompleted(FSOIsMigrationPackUpdateRunningCompletedEventHandler handler) {
         this.FSOIsMigrationPackUpdateRunningCompleted -= handler;
     }
     
