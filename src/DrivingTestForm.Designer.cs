@@ -141,11 +141,10 @@ public sealed class DrivingTestForm : Form
 			return;
 		}
 		TextBox textBox = null;
-		int data = 0;
-		int.TryParse(GARTELIX.Global.GlobalStatics.getSpecialData(StringLookup.gr(-613067833)).ToString(), out data);
-		int num = -data;
-		DateTime dateTime = DateTime.Now.AddYears(num);
-		string text = null;
+		int years = 0;
+		int.TryParse(GARTELIX.Global.GlobalStatics.getSpecialData(StringLookup.gr(-613067833)).ToString(), out years);
+		DateTime earliestDate = DateTime.Now.AddYears(-years);
+		string tag = null;
 		if (chkTPK.Checked && !ValidateSections())
 		{
 			selections.Clear();
@@ -159,14 +158,14 @@ public sealed class DrivingTestForm : Form
 				{
 					if (control is GroupBox)
 					{
-						foreach (Control control2 in control.Controls)
+						foreach (Control filterControl in control.Controls)
 						{
-							if (!(control2 is CheckBox) || !((CheckBox)control2).Checked)
+							if (!(filterControl is CheckBox) || !((CheckBox)filterControl).Checked)
 							{
 								continue;
 							}
-							text = control2.Tag.ToString();
-							if (text == StringLookup.gr(-613067782))
+							tag = filterControl.Tag.ToString();
+							if (tag == StringLookup.gr(-613067782))
 							{
 								textBox = (TextBox)control.Controls[StringLookup.gr(-613067898)];
 								selections.Add(StringLookup.gr(-613067855), textBox.Text);
@@ -174,7 +173,7 @@ public sealed class DrivingTestForm : Form
 								selections.Add(StringLookup.gr(-613067941), textBox.Text);
 								if (chkPruefungszeit.Checked)
 								{
-									if (dtAb.Value > dateTime)
+									if (dtAb.Value > earliestDate)
 									{
 										continue;
 									}
@@ -186,7 +185,7 @@ public sealed class DrivingTestForm : Form
 								}
 								continue;
 							}
-							if (text == StringLookup.gr(-613067794))
+							if (tag == StringLookup.gr(-613067794))
 							{
 								DateTimePicker dateTimePicker = (DateTimePicker)control.Controls[StringLookup.gr(-613141590)];
 								selections.Add(StringLookup.gr(-613067534), dateTimePicker.Text);
@@ -194,41 +193,41 @@ public sealed class DrivingTestForm : Form
 								selections.Add(StringLookup.gr(-613067543), dateTimePicker.Text);
 								continue;
 							}
-							ComboBox comboBox = (ComboBox)control.Controls[StringLookup.gr(-613067636) + control2.Tag.ToString()] ?? FindComboBoxByTag(control, control2.Tag);
-							if (control2.Tag.ToString().Equals(StringLookup.gr(-613147959)))
+							ComboBox comboBox = (ComboBox)control.Controls[StringLookup.gr(-613067636) + filterControl.Tag.ToString()] ?? FindComboBoxByTag(control, filterControl.Tag);
+							if (filterControl.Tag.ToString().Equals(StringLookup.gr(-613147959)))
 							{
 								selections.Add(StringLookup.gr(-613067588), comboBox.Text);
 							}
-							if (control2.Tag.ToString().Equals(StringLookup.gr(-613067606)))
+							if (filterControl.Tag.ToString().Equals(StringLookup.gr(-613067606)))
 							{
 								selections.Add(StringLookup.gr(-613067681), comboBox.Text);
 							}
-							if (control2.Tag.ToString().Equals(StringLookup.gr(-613138697)))
+							if (filterControl.Tag.ToString().Equals(StringLookup.gr(-613138697)))
 							{
 								if (chkPruefungszeit.Checked)
 								{
-									if (dtBis.Value < dateTime)
+									if (dtBis.Value < earliestDate)
 									{
 										MessageBox.Show(StringLookup.gr(-613067958), StringLookup.gr(-613131718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 										return;
 									}
-									if (dtAb.Value > dateTime)
+									if (dtAb.Value > earliestDate)
 									{
-										selections.Add(control2.Tag, comboBox.SelectedValue);
+										selections.Add(filterControl.Tag, comboBox.SelectedValue);
 										continue;
 									}
 								}
 								MessageBox.Show(StringLookup.gr(-613067958), StringLookup.gr(-613131718), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 							}
-							selections.Add(control2.Tag, comboBox.SelectedValue);
+							selections.Add(filterControl.Tag, comboBox.SelectedValue);
 						}
 						continue;
 					}
 					if (control is CheckBox && ((CheckBox)control).Checked && control.Tag.ToString() == StringLookup.gr(-613067700))
 					{
 						textBox = (TextBox)Controls[StringLookup.gr(-613067655)];
-						int data2 = 0;
-						if (int.TryParse(textBox.Text, out data2))
+						int number = 0;
+						if (int.TryParse(textBox.Text, out number))
 						{
 							selections.Add(StringLookup.gr(-613067700), textBox.Text);
 							continue;
