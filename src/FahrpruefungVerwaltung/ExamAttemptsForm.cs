@@ -924,31 +924,26 @@ namespace FahrpruefungVerwaltung
                     this.Cursor = Cursors.WaitCursor;
 
                     examData = null;
-                    // The FSR assignment and the activation are stored only once the build has
-                    // produced examData. They are kept even if a later step throws.
                     this.CreateExam(attempt, out examData);
-
-                    if (examData == null || examData.Length == 0)
-                    {
-                        throw new Exception(StringLookup.gr(-613150836));
-                    }
-
-                    // The "Pruefung zugeordnet" marker is prepended only once. GetStatusRange
-                    // looks for it with IndexOf.
-                    if (attempt.FSR_Status.IndexOf("Pruefung zugeordnet") < 0)
-                    {
-                        attempt.FSR_Status = string.Concat("Pruefung zugeordnet", attempt.FSR_Status);
-                    }
-
-                    business.updatePruefung_TheorieWithFSRData(attempt.PT_ID, (int)attempt.Antrag.Antrag_ID, attempt.FSRCode, attempt.FSR_Status);
-                    business.updatePruefung_TheorieSetActivationInformation(attempt.PTheorie_ID, InstanceSettings.AufsichtPersonName, attempt.Antrag.Antragsnummer, false, StringLookup.gr(-613151481));
-
-                    ServiceLogger.writeLogMessageToDataBase(ExamMediumLogCode, StringLookup.gr(-613151475), string.Concat(StringLookup.gr(-613151020), attempt.Antrag.Antragsnummer));
 
                     zipData = null;
 
                     if (examData != null && examData.Length != 0)
                     {
+                        // The FSR assignment and the activation are stored only once the build has
+                        // produced examData. They are kept even if a later step throws.
+                        // The "Pruefung zugeordnet" marker is prepended only once. GetStatusRange
+                        // looks for it with IndexOf.
+                        if (attempt.FSR_Status.IndexOf("Pruefung zugeordnet") < 0)
+                        {
+                            attempt.FSR_Status = string.Concat("Pruefung zugeordnet", attempt.FSR_Status);
+                        }
+
+                        business.updatePruefung_TheorieWithFSRData(attempt.PT_ID, (int)attempt.Antrag.Antrag_ID, attempt.FSRCode, attempt.FSR_Status);
+                        business.updatePruefung_TheorieSetActivationInformation(attempt.PTheorie_ID, InstanceSettings.AufsichtPersonName, attempt.Antrag.Antragsnummer, false, StringLookup.gr(-613151481));
+
+                        ServiceLogger.writeLogMessageToDataBase(ExamMediumLogCode, StringLookup.gr(-613151475), string.Concat(StringLookup.gr(-613151020), attempt.Antrag.Antragsnummer));
+
                         // The zip is built from the exam data. The byte array is released after
                         // writing.
                         zipData = PruefungUtil.createZIPFileForExamQuery(examData, ExamUtilities.TableIndexName);
