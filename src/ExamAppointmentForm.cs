@@ -346,16 +346,15 @@ using Infragistics.Win.UltraWinGrid;
         }
 
         #region Events
-        /// <summary>
-        /// Releases the row lock of the current appointment before closing. Otherwise the record
-        /// would stay locked for other users.
-        /// </summary>
         private void btnSchliessen_Click(object sender, System.EventArgs e)
         {
-            TableLocking.freeDataRowLock("PruefungsTermin", pt_id);
             Close();
         }
 
+        /// <summary>
+        /// Releases the row lock of the current appointment however the form is closed. Otherwise
+        /// the record would stay locked for other users.
+        /// </summary>
         private void examAppointmentForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             TableLocking.freeDataRowLock("PruefungsTermin", pt_id);

@@ -76,15 +76,13 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 
 	private void button_abbrechen_Click(object sender, System.EventArgs e)
 	{
-		Pruefung_Theorie myPruefungTheorie = (Pruefung_Theorie)this.slvic[this.dialoglistenzaehler].Tag;
-		// Only the record currently shown is unlocked; status changes made in the dialog are not
-		// saved.
-		TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		// Status changes made in the dialog are not saved.
 		this.Close();
 	}
 
 	/// <summary>
-	/// Closing by the title bar or Escape also releases the lock of the record shown.
+	/// However the dialog is closed (Abbrechen, the title bar or Escape), the lock of the record
+	/// shown is released.
 	/// </summary>
 	protected override void OnFormClosed(FormClosedEventArgs e)
 	{
