@@ -135,9 +135,7 @@ namespace FahrpruefungVerwaltung.Tests
             int geaendert = NeuerTermin(DateTime.Today.AddDays(30), 'T', 2);
             Business.ExecuteNonQuery("INSERT INTO ANTRAG (Antragsnummer) VALUES ('T-DEL')");
             Business.ExecuteNonQuery("INSERT INTO PRUEFUNG_THEORIE (PT_ID, Antrag_ID, PT_AENDERUNG_USER) SELECT " + geaendert + ", max(Antrag_ID), 'pruefer' FROM ANTRAG");
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.Close(); };
-            timer.Start();
+            System.Windows.Forms.Timer timer = ModalBoxCloser.Start();
             new AppointmentListForm().DeleteAppointments(new List<Pruefungstermin> { new Pruefungstermin(frei), new Pruefungstermin(gestern), new Pruefungstermin(geaendert) }, false);
             timer.Stop();
             int[] uebrig = Termine().Cast<DataRow>().Select(r => (int)r["PT_ID"]).ToArray();

@@ -122,9 +122,7 @@ namespace FahrpruefungVerwaltung.Tests
             int id = NeuerAntritt(termin, new Pruefung_Theorie { Antrag = NeuerAntrag("T-FREI"), AntrittNr = 1, PraxisKlassen = "B" });
             int gesperrt = NeuerAntritt(termin, new Pruefung_Theorie { Antrag = NeuerAntrag("T-GESPERRT"), AntrittNr = 1, PraxisKlassen = "B" });
             Business.ExecuteNonQuery("INSERT INTO datensatzsperre (tabelle, id, benutzer) VALUES ('db_fpvDataSet.PRUEFUNG_THEORIE', " + gesperrt + ", 'kollege')");
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.Close(); };
-            timer.Start();
+            System.Windows.Forms.Timer timer = ModalBoxCloser.Start();
             using (Fenster(termin))
             {
                 ImAssistentenSpeichern(-613123147, Antritt(id), termin, "2", Antritt(gesperrt));

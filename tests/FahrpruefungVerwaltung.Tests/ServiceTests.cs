@@ -53,9 +53,7 @@ namespace FahrpruefungVerwaltung.Tests
         public void ATickedLanguageFilterIsHandedOn()
         {
             // A refusal shows a message, which the timer closes.
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += delegate { Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); if (box != null) box.Close(); };
-            timer.Start();
+            System.Windows.Forms.Timer timer = ModalBoxCloser.Start();
             using (DrivingTestForm form = new DrivingTestForm("Ziviler Fragenpool"))
             {
                 form.Show();
