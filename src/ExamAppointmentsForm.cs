@@ -448,6 +448,7 @@ public sealed class ExamAppointmentsForm : System.Windows.Forms.Form
 		else
 		{
 			this.errorProvider.SetError(this.btnCalendar, string.Empty);
+			this.errorProvider.SetError(this.txtNumber, string.Empty);
 			this.btnCalendar.Visible = false;
 			this.txtDate.Visible = false;
 			this.txtNumber.Visible = false;
@@ -457,6 +458,7 @@ public sealed class ExamAppointmentsForm : System.Windows.Forms.Form
 			return;
 		}
 		// Date mode: shows the date box and calendar button and clears the other two fields.
+		this.errorProvider.SetError(this.txtNumber, string.Empty);
 		this.txtNumber.Visible = false;
 		this.txtSearch.Visible = false;
 		this.btnCalendar.Visible = true;
