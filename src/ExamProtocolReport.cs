@@ -37,7 +37,7 @@ public sealed class ExamProtocolReport : DataDynamics.ActiveReports.ActiveReport
 	private float _TopLeftFalsch = 0.2f;
 	private float _Left = 0f;
 	private float _CurrTop = 0f;
-	private int _Seite = 1;
+	private int _Seite = 0;
 	private System.Data.DataSet schwierigkeitsklasse;
 
 	public ExamProtocolReport()
