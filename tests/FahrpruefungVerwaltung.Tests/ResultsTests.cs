@@ -113,6 +113,7 @@ INSERT INTO PRUEFUNGSFRAGE (PTheorie_ID, Fragen_ID, Klassen_ID, Antwort1, Antwor
                 Assert.Contains("Verfassung praktische Fahrprüfung\n", text);
                 Assert.Contains("Prüfungsdauer: 60 Minuten Pruefstelle-Nr: 4711", text);
                 Assert.Contains("gesamt: GW B\t", text);
+                Assert.Contains("Blatt 1\n", text);
             }
         }
 
@@ -132,6 +133,30 @@ INSERT INTO PRUEFUNGSFRAGE (PTheorie_ID, Fragen_ID, Klassen_ID, Antwort1, Antwor
                 typeof(ExamResultsForm).GetMethod("SetDataRptRTF", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(druck, new object[] { true, true, gesamt });
                 Assert.Contains("Verfassung praktische Fahrprüfung\n", Zeilen(gesamt));
             }
+        }
+
+        /// <summary>A non-numeric candidate number is marked; the name search that follows is not blocked by it.</summary>
+        [Fact]
+        public void TheNameSearchFollowsARejectedCandidateNumber()
+        {
+            Seed();
+            using (ExamAppointmentsForm termine = new ExamAppointmentsForm())
+            {
+                termine.Show();
+                ComboBox filter = (ComboBox)Feld(termine, "cmbFilter");
+                filter.SelectedIndex = 1;
+                ((System.Windows.Forms.TextBox)Feld(termine, "txtNumber")).Text = "abc";
+                typeof(ExamAppointmentsForm).GetMethod("TxtNumber_Leave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(termine, new object[] { null, System.EventArgs.Empty });
+                filter.SelectedIndex = 0;
+                ((System.Windows.Forms.TextBox)Feld(termine, "txtSearch")).Text = "Muster";
+                ((Button)Feld(termine, "btnSearch")).PerformClick();
+                Assert.Single(((ListView)Feld(termine, "listAppointments")).Items);
+            }
+        }
+
+        private static object Feld(ExamAppointmentsForm termine, string name)
+        {
+            return typeof(ExamAppointmentsForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(termine);
         }
 
         /// <summary>Exam 9101's row in ExamAppointmentsForm, with the test centre 4711.</summary>
