@@ -389,7 +389,7 @@ public static partial class FsoDataImporter
 
                 ServiceLogger.WriteWarnMsgToDatabaseDetailInfo(strInfoTitle, Resources.CaptionTitle, exp.ToString());
             }
-            bRetVal = false;
+            bRetVal = true;
         }
 
         return bRetVal;
