@@ -188,7 +188,13 @@ public sealed partial class AntragListForm : Form
             items.Clear(); items = null;
             return;
         }
-        catch { return; }
+        catch (Exception ex)
+        {
+            // The list stays cleared, so the buttons are recomputed for it as well.
+            lvAntragsListe_SelectedIndexChanged(null, null);
+            ServiceLogger.writeInternalErrorMessage(ex, "Anträge nicht geladen", "AntragListForm.LoadApplications");
+            return;
+        }
         finally { lvAntragsListe.EndUpdate(); Cursor = Cursors.Default; }
     }
 
