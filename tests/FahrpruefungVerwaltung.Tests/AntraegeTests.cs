@@ -103,6 +103,13 @@ namespace FahrpruefungVerwaltung.Tests
             Feld<ComboBox>(form, "cbfpvSelect").SelectedIndex = 2;
             Aufruf(form, "btnFilter_Click", null, EventArgs.Empty);
             Assert.Single(Feld<ListView>(form, "lvAntragsListe").Items);
+            // Unchecked (Mono raises no validation), the date fails the reload: the cleared list leaves no button on.
+            form = Liste("Datumtest");
+            Feld<ListView>(form, "lvAntragsListe").Items[0].Selected = true;
+            Feld<MaskedTextBox>(form, "mbrGebDatumFilter").Text = "31.02.2020";
+            Feld<ComboBox>(form, "cbfpvSelect").SelectedIndex = 2;
+            form.LoadApplications();
+            Assert.False(Feld<Button>(form, "x_bctsmiAntragUebersicht").Enabled);
         }
 
         [Fact]
