@@ -17,6 +17,9 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 
 	private LockResult lockresult;
 
+	// Whether this dialog holds the lock of the record shown.
+	private bool datensatzGesperrt;
+
 	/// <summary>
 	/// Erforderliche Designervariable.
 	/// </summary>
@@ -81,14 +84,17 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 	}
 
 	/// <summary>
-	/// However the dialog is closed (Abbrechen, the title bar or Escape), the lock of the record
-	/// shown is released.
+	/// However the dialog is closed (Abbrechen, the title bar or Escape), the lock that it holds on
+	/// the record shown is released.
 	/// </summary>
 	protected override void OnFormClosed(FormClosedEventArgs e)
 	{
 		base.OnFormClosed(e);
 		Pruefung_Theorie myPruefungTheorie = (Pruefung_Theorie)this.slvic[this.dialoglistenzaehler].Tag;
-		TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		if (this.datensatzGesperrt)
+		{
+			TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		}
 	}
 
 	private void button_uebernehmen_Click(object sender, System.EventArgs e)
@@ -96,13 +102,23 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 		Pruefung_Theorie myPruefungTheorie = null;
 
 		// Saves every selected record, not just those visited, using the Status held in each Tag,
-		// and releases each lock in the same pass.
+		// and releases each lock in the same pass. The record shown is saved under the lock this
+		// dialog holds, every other one under a lock taken for it; one that someone else holds is
+		// not saved, and its lock result is shown.
 		foreach (System.Windows.Forms.ListViewItem item in this.slvic)
 		{
 			myPruefungTheorie = (Pruefung_Theorie)item.Tag;
 
-			this.businessLogik.UpdateStatusFromPruefungTheorieByPTheorieID(myPruefungTheorie.PTheorie_ID, myPruefungTheorie.Status, false);
-			TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+			if ((this.datensatzGesperrt && myPruefungTheorie.PTheorie_ID == this.ProtokollID)
+				|| TableLocking.isDataRowLocked(StringLookup.GetString(-613124050), StringLookup.GetString(-613129063), myPruefungTheorie.PTheorie_ID, ref lockresult))
+			{
+				this.businessLogik.UpdateStatusFromPruefungTheorieByPTheorieID(myPruefungTheorie.PTheorie_ID, myPruefungTheorie.Status, false);
+				TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+			}
+			else
+			{
+				ExamUtilities.ShowLockResult(this.lockresult);
+			}
 		}
 		this.Close();
 	}
@@ -115,7 +131,8 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 
 		// Despite the name, a true result is what fills the fields; on false the fields keep the
 		// previous record's values and only the lock result is shown.
-		if (TableLocking.isDataRowLocked(StringLookup.GetString(-613124050), StringLookup.GetString(-613129063), this.ProtokollID, ref lockresult))
+		this.datensatzGesperrt = TableLocking.isDataRowLocked(StringLookup.GetString(-613124050), StringLookup.GetString(-613129063), this.ProtokollID, ref lockresult);
+		if (this.datensatzGesperrt)
 		{
 			this.textBox_Vorname.Text = myPruefungTheorie.Antrag.Kandidat.Vorname;
 			this.textBox_Nachname.Text = myPruefungTheorie.Antrag.Kandidat.Nachname;
@@ -160,7 +177,10 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 		Pruefung_Theorie myPruefungTheorie = (Pruefung_Theorie)this.slvic[this.dialoglistenzaehler].Tag;
 
 		// aktuellen Datensatz entsperren 
-		TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		if (this.datensatzGesperrt)
+		{
+			TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		}
 
 		// The guard keeps the index at 0 or above even if the button is clicked while already on
 		// the first record.
@@ -178,7 +198,10 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 		Pruefung_Theorie myPruefungTheorie = (Pruefung_Theorie)this.slvic[this.dialoglistenzaehler].Tag;
 
 		// aktuellen Datensatz entsperren 
-		TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		if (this.datensatzGesperrt)
+		{
+			TableLocking.freeDataRowLock(StringLookup.GetString(-613124050), myPruefungTheorie.PTheorie_ID);
+		}
 
 		// Stops at the last index, so with Count 3 the index never passes 2.
 		if ((this.dialoglistenzaehler >= 0) && (this.dialoglistenzaehler < (this.slvic.Count - 1)))
