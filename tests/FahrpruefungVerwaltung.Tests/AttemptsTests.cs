@@ -168,19 +168,29 @@ namespace FahrpruefungVerwaltung.Tests
         {
             Pruefungstermin termin = Termin('P', "Warten auf FSR-Export", -1);
             NeuerAntritt(termin, new Pruefung_Theorie { Antrag = NeuerAntrag("T-ERG"), AntrittNr = 1, PraxisKlassen = "B" });
+            // Selected too, and locked by another user: its status and that user's lock stay.
+            int gesperrt = NeuerAntritt(termin, new Pruefung_Theorie { Antrag = NeuerAntrag("T-GESPERRT"), AntrittNr = 2, PraxisKlassen = "B" });
+            Business.ExecuteNonQuery("INSERT INTO datensatzsperre (tabelle, id, benutzer) VALUES ('" + StringLookup.GetString(-613124050) + "', " + gesperrt + ", 'kollege')");
+            System.Windows.Forms.Timer timer = ModalBoxCloser.Start();
             using (ExamAttemptsForm fenster = Fenster(termin))
             {
                 ListView liste = (ListView)Feld(fenster, "attemptsListView");
                 Assert.True(((Button)Feld(fenster, "applicationsButton")).Enabled);
                 liste.Items[0].Selected = true;
                 Assert.True(((Button)Feld(fenster, "detailsButton")).Enabled);
+                liste.Items[1].Selected = true;
                 using (TheoryExamDetailForm detail = new TheoryExamDetailForm(liste.SelectedItems))
                 {
                     ((ComboBox)Feld(detail, "comboBox_Status")).SelectedIndex = 1;
+                    Klick(detail, "button_vor_Click");
+                    ((ComboBox)Feld(detail, "comboBox_Status")).SelectedIndex = 2;
                     Klick(detail, "button_uebernehmen_Click");
                 }
+                timer.Stop();
+                Assert.Equal(string.Empty, Antritt(gesperrt).Status);
+                Assert.Equal("kollege", Business.ExecuteScalar("SELECT benutzer FROM datensatzsperre WHERE id = " + gesperrt));
                 fenster.LoadAttempts();
-                Assert.Equal(StringLookup.GetString(-613151925), ((Pruefung_Theorie)liste.Items[0].Tag).Status);
+                Assert.Equal(StringLookup.GetString(-613151925), ((Pruefung_Theorie)liste.Items.Cast<ListViewItem>().Single(i => ((Pruefung_Theorie)i.Tag).PTheorie_ID != gesperrt).Tag).Status);
                 // An attempt with a result is open: no applications may be added to the appointment.
                 Assert.False(((Button)Feld(fenster, "applicationsButton")).Enabled);
             }
