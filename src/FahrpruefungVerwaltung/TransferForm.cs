@@ -283,10 +283,41 @@ namespace FahrpruefungVerwaltung {
 
     private void cleanupButtonLabelState()
     {
+      // The transfer thread calls this too; the controls are changed on the dialog's own thread.
+      if (InvokeRequired)
+      {
+        Invoke(new MethodInvoker(cleanupButtonLabelState));
+        return;
+      }
       button_OK.Enabled = true;
       button_bmp.Text = Resources.button_bmp5;
       pictureBox_forAInfo.Visible = false;
       picture_plus.Visible = true;
+    }
+
+    /// <summary>
+    /// appends to the output box, on the dialog's own thread like cleanupButtonLabelState
+    /// </summary>
+    private void appendOutput(string p_szText)
+    {
+      if (InvokeRequired)
+      {
+        Invoke(new MethodInvoker(delegate { appendOutput(p_szText); }));
+        return;
+      }
+      richTextBox_output.Text += p_szText;
+    }
+
+    /// <summary>
+    /// liefert die Zeile des gewählten Standorts, gelesen auf dem Thread des Dialogs
+    /// </summary>
+    private DataRow selectedStandortRow()
+    {
+      if (InvokeRequired)
+      {
+        return (DataRow)Invoke(new Func<DataRow>(selectedStandortRow));
+      }
+      return ((DataRowView)comboBox_Standort.SelectedItem).Row;
     }
 
     private void Client_XMLData_Load(object sender, EventArgs e)
@@ -329,7 +360,7 @@ namespace FahrpruefungVerwaltung {
           var currentDate = DateTime.Now;
           if (currentDate.Subtract(lastActionDate).TotalSeconds < 5)
           {
-            richTextBox_output.Text += "Die zeitliche Folge zwischen den Batch-Vorgängen ist zu eng! (< 5 Sekunden)";
+            appendOutput("Die zeitliche Folge zwischen den Batch-Vorgängen ist zu eng! (< 5 Sekunden)");
             cleanupButtonLabelState();
             return;
           }
@@ -353,7 +384,7 @@ namespace FahrpruefungVerwaltung {
           // used when no override is set.
           if (string.IsNullOrWhiteSpace(m_standortId))
           {
-            m_drData = ((DataRowView)comboBox_Standort.SelectedItem).Row;
+            m_drData = selectedStandortRow();
             sz_data = String.Format(sz_data, m_drData[0]);
           }
           else
@@ -457,7 +488,7 @@ namespace FahrpruefungVerwaltung {
               XMLValidationResult requestValResult = null;
               if (string.IsNullOrWhiteSpace(m_standortId))
               {
-                m_drData = ((DataRowView)comboBox_Standort.SelectedItem).Row;
+                m_drData = selectedStandortRow();
                 request.StandortId = m_drData[0].ToString();
               }
               else
@@ -613,15 +644,15 @@ namespace FahrpruefungVerwaltung {
               }
             }
             cleanupButtonLabelState();
-            richTextBox_output.Text += "Neue Anträge: " + countNew.ToString() + ", aktualisierte Anträge: " + countUpdated.ToString() + Environment.NewLine;
+            appendOutput("Neue Anträge: " + countNew.ToString() + ", aktualisierte Anträge: " + countUpdated.ToString() + Environment.NewLine);
           }
           catch (ThreadAbortException)
           {}
           catch (Exception ex)
           {
             cleanupButtonLabelState();
-            richTextBox_output.Text += "Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine;
-            richTextBox_output.Text += ex.Message + Environment.NewLine;
+            appendOutput("Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine);
+            appendOutput(ex.Message + Environment.NewLine);
           }
           #endregion
         }
@@ -843,25 +874,25 @@ namespace FahrpruefungVerwaltung {
               }
             }
 
-            richTextBox_output.Text += "Die Prüfliste wurde übertragen." + Environment.NewLine;
+            appendOutput("Die Prüfliste wurde übertragen." + Environment.NewLine);
             if (statusMessage.Length > 0)
             {
-              richTextBox_output.Text += statusMessage + Environment.NewLine;
+              appendOutput(statusMessage + Environment.NewLine);
             }
             if (statusCode.Length > 0)
             {
               if (statusCode == "OK")
               {
-                richTextBox_output.Text += "Status: OK";
+                appendOutput("Status: OK");
               }
               else if (statusCode == "ERROR")
               {
-                richTextBox_output.Text += "Status: Fehler";
+                appendOutput("Status: Fehler");
               }
             }
             else
             {
-              richTextBox_output.Text += "Es wurde kein Status übermittelt.";
+              appendOutput("Es wurde kein Status übermittelt.");
             }
             cleanupButtonLabelState();
           }
@@ -870,8 +901,8 @@ namespace FahrpruefungVerwaltung {
           catch (Exception ex)
           {
             cleanupButtonLabelState();
-            richTextBox_output.Text += "Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine;
-            richTextBox_output.Text += ex.Message;
+            appendOutput("Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine);
+            appendOutput(ex.Message);
           }
           #endregion
         }
@@ -882,9 +913,9 @@ namespace FahrpruefungVerwaltung {
       {
         cleanupButtonLabelState();
 
-        richTextBox_output.Text += "Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine;
-        richTextBox_output.Text += ex.Message + Environment.NewLine;
-        richTextBox_output.Text += "Transfer wurde abgebrochen!" + Environment.NewLine;
+        appendOutput("Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine);
+        appendOutput(ex.Message + Environment.NewLine);
+        appendOutput("Transfer wurde abgebrochen!" + Environment.NewLine);
         FahrpruefungVerwaltung.ServiceLogger.writeLogMessageToDataBase(MESSAGE_CODES.NOTIFICATION, 
                                                                        "doXMLTransfer", "Details: " + ex.Message);
       }
@@ -936,9 +967,9 @@ namespace FahrpruefungVerwaltung {
               {
                 if (zaehler == 1)
                 {
-                  richTextBox_output.Text += "Applikationsfehler: " + Environment.NewLine;
+                  appendOutput("Applikationsfehler: " + Environment.NewLine);
                 }
-                richTextBox_output.Text += Environment.NewLine + szvalue + Environment.NewLine;
+                appendOutput(Environment.NewLine + szvalue + Environment.NewLine);
               }
             }
             // The full response is logged to the database only when at least one CheckError was
