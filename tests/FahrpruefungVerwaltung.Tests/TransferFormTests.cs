@@ -33,14 +33,20 @@ namespace FahrpruefungVerwaltung.Tests
                 dialog.Show();
                 // The only location is preselected.
                 Assert.NotNull(((ComboBox)dialog.Controls.Find("comboBox_Standort", true)[0]).SelectedItem);
-                ((Button)dialog.Controls.Find("button_OK", true)[0]).PerformClick();
                 TextBox ausgabe = (TextBox)dialog.Controls.Find("richTextBox_output", true)[0];
+                Button ok = (Button)dialog.Controls.Find("button_OK", true)[0];
+                // The transfer runs on a thread of its own; the dialog's controls change on the dialog's thread only.
+                int fremd = 0, eigener = Thread.CurrentThread.ManagedThreadId;
+                ausgabe.TextChanged += delegate { if (Thread.CurrentThread.ManagedThreadId != eigener) fremd++; };
+                ok.EnabledChanged += delegate { if (Thread.CurrentThread.ManagedThreadId != eigener) fremd++; };
+                ok.PerformClick();
                 for (int i = 0; i < 100 && !ausgabe.Text.Contains("abgebrochen"); i++)
                 {
                     Thread.Sleep(100);
                     Application.DoEvents();
                 }
                 Assert.Equal("Es ist ein Kommunikationsfehler aufgetreten." + Environment.NewLine + clientFehler + Environment.NewLine + "Transfer wurde abgebrochen!", ausgabe.Text.Trim());
+                Assert.Equal(0, fremd);
             }
         }
     }
