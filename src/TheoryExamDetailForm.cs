@@ -120,6 +120,8 @@ public sealed class TheoryExamDetailForm : System.Windows.Forms.Form
 				ExamUtilities.ShowLockResult(this.lockresult);
 			}
 		}
+		// The loop has released the lock of the record shown, so closing has none left to free.
+		this.datensatzGesperrt = false;
 		this.Close();
 	}
 
